@@ -6,8 +6,6 @@ using System.Reflection;
 
 using Microsoft.Win32;
 
-using TransportParam;
-using PingParamMF;
 
 namespace TransportParam_2_0
 {

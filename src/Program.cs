@@ -18,7 +18,16 @@ namespace TransportParam_2_0
         /// after a call.
         /// </summary>
         [DllImport ("MsgMgr.dll", SetLastError=true)]
-        public static extern int WriteLog(byte TypeID, uint Code, int ref_mes, byte Count);
+        public static extern int WriteLog(byte TypeID, uint Code, IntPtr ref_mes, byte Count);
+
+        /// <summary>
+        /// Уровни сообщений журнала, числа из LogMessageTypes
+        /// </summary>
+        public static class LogLevels
+        {
+            public const int Warning = (int)SlotExtractor.LogMessageTypes.Warning;
+            public const int Error = (int)SlotExtractor.LogMessageTypes.Error;
+        }
 
         public static List<object> PCRouteCollection = new List<object>();
         public static List<object> MFRouteCollection = new List<object>();

@@ -21,24 +21,24 @@ namespace TransportParam_2_0
         public ConnectionSettings connection;
 
         [DllImport("Basic.dll", CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern int Receive(int ref_Respath, out int ref_result, uint optflag);
+        public static extern int Receive(IntPtr ref_Respath, out IntPtr ref_result, uint optflag);
         [DllImport("Basic.dll", CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern int Send(int ref_path, int ref_message, uint length, uint optflag);
+        public static extern int Send(IntPtr ref_path, IntPtr ref_message, uint length, uint optflag);
         [DllImport("Basic.dll", CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern int Get_SubPath(int ref_Path, ref int ref_Subpath, uint OptFlag);
+        public static extern int Get_SubPath(IntPtr ref_Path, ref IntPtr ref_Subpath, uint OptFlag);
         [DllImport("Basic.dll", CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern int Set_SubPath(int ref_Path, int ref_Subpath, out int ref_Respath, uint optflag);
+        public static extern int Set_SubPath(IntPtr ref_Path, IntPtr ref_Subpath, out IntPtr ref_Respath, uint optflag);
         [DllImport("Basic.dll", CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern int BasicDelBuf(int p);
+        public static extern int BasicDelBuf(IntPtr p);
         [DllImport("Basic.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         public static extern int Get_RecodeTable(sbyte[] table, int sourceTable, int DestTable);
         [DllImport("Basic.dll", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        public static extern int PathConvert(int ref_Path, sbyte[] table);
+        public static extern int PathConvert(IntPtr ref_Path, sbyte[] table);
 
         [DllImport("Basic.dll", CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern int SetStreamOptimization([In, Out] ref int ref_Path, IntPtr ref_conn);
+        public static extern int SetStreamOptimization([In, Out] ref IntPtr ref_Path, IntPtr ref_conn);
         [DllImport("Basic.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        public static extern int CancelStreamOptimization(int ref_path, uint remoteConn, int optFlag);
+        public static extern int CancelStreamOptimization(IntPtr ref_path, uint remoteConn, int optFlag);
 
         /// <summary>
         /// Get_RecodeTable fills both tables in SetConnection. Table1251to1025 recodes text going
@@ -62,7 +62,7 @@ namespace TransportParam_2_0
                 // name is used.
                 string path = ":" + connectionRoute.Name.Substring(connectionRoute.Name.LastIndexOf("\\") + 1);
                 string subpath = connectionRoute.Path;
-                connection.refPath = (int)Marshal.StringToCoTaskMemAnsi(path);
+                connection.refPath = Marshal.StringToCoTaskMemAnsi(path);
                // This 4-byte block receives the remote connection value. RemoveConnection later
                // reads it back as an Int32 to cancel the stream.
                IntPtr remCon = Marshal.AllocCoTaskMem(4); 
@@ -76,7 +76,7 @@ namespace TransportParam_2_0
                     return false;
                 }
 
-                connection.refSubpath = (int)Marshal.StringToCoTaskMemAnsi(subpath);
+                connection.refSubpath = Marshal.StringToCoTaskMemAnsi(subpath);
                 uint optflag = 1;
                 IntPtr p = Marshal.StringToCoTaskMemAnsi(subpath);
                 // Get_SubPath takes refSubpath by reference and may replace the handle it holds.
@@ -122,9 +122,9 @@ namespace TransportParam_2_0
         public List<string> ExtrtactMFRoutes(ConnectionSettings connection)
         {
             List<string> routenames = new List<string>();
-            int deviderpath = 0;
+            IntPtr deviderpath = IntPtr.Zero;
             string s = "";
-            connection.refRespath = (int)Marshal.StringToCoTaskMemAnsi(s);
+            connection.refRespath = Marshal.StringToCoTaskMemAnsi(s);
             int res = Set_SubPath(connection.refPath, connection.refSubpath, out connection.refRespath, 0);
             if (res < 0)
             {
@@ -150,7 +150,7 @@ namespace TransportParam_2_0
                 return null;
             int i = 0;
             int j = -1;
-            int tmppointer = deviderpath;
+            IntPtr tmppointer = deviderpath;
             List<byte> buff = new List<byte>();
             // Splits the buffer into names at each zero byte and decodes them as ASCII. For
             // example, the bytes "AB\0CD\0" with res = 6 give ["AB", "CD"]. Bytes after the last
@@ -178,8 +178,8 @@ namespace TransportParam_2_0
         /// </summary>
         public object GetMFRoute(string name, ConnectionSettings connection)
         {
-            int ref_newpath = 0;
-            int bufflength = 0;
+            IntPtr ref_newpath = IntPtr.Zero;
+            IntPtr bufflength = IntPtr.Zero;
             int status = Get_Qualify_Set(name, out ref_newpath, connection);
             if (status < 0)
             {
@@ -261,19 +261,19 @@ namespace TransportParam_2_0
                     // Each text field is copied to native memory, recoded in place to 1251, and
                     // read back into the struct. The PC object below is built from these updated
                     // arrays, so the recode steps must stay before it.
-                    int arch = (int)Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveIn));
+                    IntPtr arch = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveIn));
                     PathConvert(arch, Table1025to1251);
                     sign.ArchiveIn = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveOut));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveOut));
                     PathConvert(arch, Table1025to1251);
                     sign.ArchiveOut = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(sign.Trash));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.Trash));
                     PathConvert(arch, Table1025to1251);
                     sign.Trash = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(sign.SubPath));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.SubPath));
                     PathConvert(arch, Table1025to1251);
                     sign.SubPath = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(sign.DllName));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.DllName));
                     PathConvert(arch, Table1025to1251);
                     sign.DllName = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
                     // Only the high byte of KeyUnitType is passed on.
@@ -283,7 +283,7 @@ namespace TransportParam_2_0
                     return spc;
                 case 0x80A:
                     ExternTransParamMF eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(ExternTransParamMF));
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
                     PathConvert(arch, Table1025to1251);
                     eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
                     PCAuthTP eat = new PCAuthTP(name, new string(eFormMF.path), GetInteger(eFormMF.GeneralInfo.RemCll), new string (eFormMF.dllname));
@@ -291,12 +291,12 @@ namespace TransportParam_2_0
                     return eat;
                 case 0x10:
                     SaveTransParamMF save = (SaveTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(SaveTransParamMF));
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(save.dllname));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(save.dllname));
                     PathConvert(arch, Table1025to1251);
                     save.dllname = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
                     // bufflength is reused here as a string pointer. The record buffer is no
                     // longer read after the earlier PtrToStructure.
-                    bufflength = (int)Marshal.StringToCoTaskMemAnsi(new string(save.path));
+                    bufflength = Marshal.StringToCoTaskMemAnsi(new string(save.path));
                     PathConvert(bufflength, Table1025to1251);
                     save.path = Marshal.PtrToStringAnsi((IntPtr)bufflength).ToCharArray();
                     PCExternTP epc = new PCExternTP(name, new string(save.path), GetInteger(save.GeneralInfo.RemCll), new string(save.dllname));
@@ -304,16 +304,16 @@ namespace TransportParam_2_0
                     return epc;
                 case 0x810:
                     KeyDBTransParamMF kd = (KeyDBTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(KeyDBTransParamMF));
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(kd.dllName));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(kd.dllName));
                     PathConvert(arch, Table1025to1251);
                     kd.dllName = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    int scheme = (int)Marshal.StringToCoTaskMemAnsi(new string(kd.schemaName));
+                    IntPtr scheme = Marshal.StringToCoTaskMemAnsi(new string(kd.schemaName));
                     PathConvert(scheme, Table1025to1251);
                     kd.schemaName = Marshal.PtrToStringAnsi((IntPtr)scheme).ToCharArray();
-                    int subsys = (int)Marshal.StringToCoTaskMemAnsi(new string(kd.subsysName));
+                    IntPtr subsys = Marshal.StringToCoTaskMemAnsi(new string(kd.subsysName));
                     PathConvert(subsys, Table1025to1251);
                     kd.subsysName = Marshal.PtrToStringAnsi((IntPtr)subsys).ToCharArray();
-                    int plan = (int)Marshal.StringToCoTaskMemAnsi(new string(kd.planName));
+                    IntPtr plan = Marshal.StringToCoTaskMemAnsi(new string(kd.planName));
                     PathConvert(plan, Table1025to1251);
                     kd.planName = Marshal.PtrToStringAnsi((IntPtr)plan).ToCharArray();
                     MFKeyDBP mp = new MFKeyDBP(name, "", GetInteger(kd.GeneralInfo.RemCll), new string(kd.dllName), new string(kd.schemaName), new string(kd.subsysName), new string(kd.planName));
@@ -321,19 +321,19 @@ namespace TransportParam_2_0
                     return mp;
                 case 0x831:
                     KeyRemoteDBTransParamMF krd = (KeyRemoteDBTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(KeyRemoteDBTransParamMF));
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(krd.dllName));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(krd.dllName));
                     PathConvert(arch, Table1025to1251);
                     krd.dllName = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    subsys = (int)Marshal.StringToCoTaskMemAnsi(new string(krd.subsysName));
+                    subsys = Marshal.StringToCoTaskMemAnsi(new string(krd.subsysName));
                     PathConvert(subsys, Table1025to1251);
                     krd.subsysName = Marshal.PtrToStringAnsi((IntPtr)subsys).ToCharArray();
-                    int remote = (int)Marshal.StringToCoTaskMemAnsi(new string(krd.remoteSubsysName));
+                    IntPtr remote = Marshal.StringToCoTaskMemAnsi(new string(krd.remoteSubsysName));
                     PathConvert(remote, Table1025to1251);
                     krd.remoteSubsysName = Marshal.PtrToStringAnsi((IntPtr)remote).ToCharArray();
-                    scheme = (int)Marshal.StringToCoTaskMemAnsi(new string(krd.schemaName));
+                    scheme = Marshal.StringToCoTaskMemAnsi(new string(krd.schemaName));
                     PathConvert(scheme, Table1025to1251);
                     krd.schemaName = Marshal.PtrToStringAnsi((IntPtr)scheme).ToCharArray();
-                    plan = (int)Marshal.StringToCoTaskMemAnsi(new string(krd.planName));
+                    plan = Marshal.StringToCoTaskMemAnsi(new string(krd.planName));
                     PathConvert(plan, Table1025to1251);
                     krd.planName = Marshal.PtrToStringAnsi((IntPtr)plan).ToCharArray();
                     MFRemoteDBP mrp = new MFRemoteDBP(name, "", GetInteger(krd.GeneralInfo.RemCll), new string(krd.dllName), new string(krd.schemaName), new string(krd.subsysName), new string(krd.remoteSubsysName), new string(krd.planName));
@@ -341,7 +341,7 @@ namespace TransportParam_2_0
                     return mrp;
                 default:
                     eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(ExternTransParamMF));
-                    arch = (int)Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
+                    arch = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
                     PathConvert(arch, Table1025to1251);
                     eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
                     PCUnknownTP epn = new PCUnknownTP(name, new string(eFormMF.path), GetInteger(eFormMF.GeneralInfo.RemCll), new string(eFormMF.dllname), GetInteger(eFormMF.GeneralInfo.TrType));
@@ -391,18 +391,18 @@ namespace TransportParam_2_0
         /// Opens a second-level path to the member "DD:TBROUTER(name)". On failure it logs, sets
         /// ref_newpath to 0 and returns the negative status. On success it returns 0.
         /// </summary>
-        private int Get_Qualify_Set(string name, out int ref_newpath, ConnectionSettings connection)
+        private int Get_Qualify_Set(string name, out IntPtr ref_newpath, ConnectionSettings connection)
         {
             string subpath = "DD:TBROUTER(" + name + ")";
-            int newsubpath = (int)Marshal.StringToCoTaskMemAnsi(subpath);
+            IntPtr newsubpath = Marshal.StringToCoTaskMemAnsi(subpath);
             string s = "";
-            int newpath = (int)Marshal.StringToCoTaskMemAnsi(s);
+            IntPtr newpath = Marshal.StringToCoTaskMemAnsi(s);
             int status = Set_SubPath(connection.refPath, newsubpath, out newpath, 2);
             if (status < 0)
             {
                 ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520201, "Ошибка получения данных", "Не удалось установить маршрут второго уровня: ошибка " + Convert.ToString(status, 16));
                 ApplicationLogRecord.SendLog(Program.LogLevels.Error, 0xE8520201, "Не удалось установить маршрут второго уровня: ошибка " + Convert.ToString(status, 16));
-                ref_newpath = 0; return status;
+                ref_newpath = IntPtr.Zero; return status;
             }
             ref_newpath = newpath;
             return 0;
@@ -414,7 +414,7 @@ namespace TransportParam_2_0
         public void SendToMF(object route, string name, bool code, ConnectionSettings connection)
         {
             uint bufflength = 0;
-            int ref_newpath = 0;
+            IntPtr ref_newpath = IntPtr.Zero;
             int status = Get_Qualify_Set(name, out ref_newpath, connection);
             if (status < 0)
             {
@@ -425,7 +425,7 @@ namespace TransportParam_2_0
             if (!code)
             {
                 // A send with a null message and zero length is the delete request.
-                status = Send(ref_newpath, 0, 0, 0);
+                status = Send(ref_newpath, IntPtr.Zero, 0, 0);
                 if (status < 0)
                 {
                     ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520301, "Ошибка удаления маршрута", "Не удалось удалить маршрут с мейнфрейма: ошибка " + Convert.ToString(status, 16));
@@ -433,7 +433,7 @@ namespace TransportParam_2_0
                 }
                 return;
             }
-            int ptrmsg = (int)GetPointerToRoute(route, code, out bufflength); 
+            IntPtr ptrmsg = GetPointerToRoute(route, code, out bufflength); 
             // The route's class must carry, as its first custom attribute, one with a public int
             // field named routeType. The type decisions here and in GetPointerToRoute depend on
             // it.
@@ -543,16 +543,16 @@ namespace TransportParam_2_0
                     // Each text field is converted from 1251 to 1025 through native memory before
                     // the record is built. For these types, the whole-buffer recode in SendToMF is
                     // skipped.
-                    int eat1 = (int)Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).DllName);
+                    IntPtr eat1 = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).DllName);
                     PathConvert(eat1, Table1251to1025);
                     string dllname1 = Marshal.PtrToStringAnsi((IntPtr)eat1);
-                    int subsysname = (int)Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SchemaName);
+                    IntPtr subsysname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SchemaName);
                     PathConvert(subsysname, Table1251to1025);
                     string schemaname= Marshal.PtrToStringAnsi((IntPtr)subsysname);
-                    int subsyname = (int)Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SubsysName);
+                    IntPtr subsyname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SubsysName);
                     PathConvert(subsyname, Table1251to1025);
                     string subsyname1 = Marshal.PtrToStringAnsi((IntPtr)subsyname);
-                    int planname = (int)Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).PlanName);
+                    IntPtr planname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).PlanName);
                     PathConvert(planname, Table1251to1025);
                     string planname1 = Marshal.PtrToStringAnsi((IntPtr)planname);
 
@@ -565,19 +565,19 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(KeyRemoteDBTransParamMF));
                     else
                         bufflength = 0;
-                    int eat = (int)Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).DllName);
+                    IntPtr eat = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).DllName);
                     PathConvert(eat, Table1251to1025);
                     string dllname = Marshal.PtrToStringAnsi((IntPtr)eat);
-                    int subsyname_r = (int)Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).LocalSubsysName);
+                    IntPtr subsyname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).LocalSubsysName);
                     PathConvert(subsyname_r, Table1251to1025);
                     string subsyname_r1 = Marshal.PtrToStringAnsi((IntPtr)subsyname_r);
-                    int remotesubsysname = (int)Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).RemoteSubsysName);
+                    IntPtr remotesubsysname = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).RemoteSubsysName);
                     PathConvert(remotesubsysname, Table1251to1025);
                     string remotesubsysname1 = Marshal.PtrToStringAnsi((IntPtr)remotesubsysname);
-                    int subsysname1 = (int)Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).SchemaName);
+                    IntPtr subsysname1 = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).SchemaName);
                     PathConvert(subsysname1, Table1251to1025);
                     string schemaname1 = Marshal.PtrToStringAnsi((IntPtr)subsysname1);
-                    int planname_r = (int)Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).PlanName);
+                    IntPtr planname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).PlanName);
                     PathConvert(planname_r, Table1251to1025);
                     string planname_r1 = Marshal.PtrToStringAnsi((IntPtr)planname_r);
 
@@ -590,7 +590,7 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(ExternTransParamMF));
                     else
                         bufflength = 0;
-                    int at = (int)Marshal.StringToCoTaskMemAnsi(((PCAuthTP)r).DllName);
+                    IntPtr at = Marshal.StringToCoTaskMemAnsi(((PCAuthTP)r).DllName);
                     PathConvert(at, Table1251to1025);
                     string dname = Marshal.PtrToStringAnsi((IntPtr)at);
                     ExternTransParamMF ext = new ExternTransParamMF(0x80A, (uint)((PCAuthTP)r).RemCall, dname, ((PCAuthTP)r).Path);
@@ -602,10 +602,10 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(SaveTransParamMF));
                     else
                         bufflength = 0;
-                    int save = (int)Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).DllName);
+                    IntPtr save = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).DllName);
                     PathConvert(save, Table1251to1025);
                     string dname1 = Marshal.PtrToStringAnsi((IntPtr)save);
-                    int save1 = (int)Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).Path);
+                    IntPtr save1 = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).Path);
                     PathConvert(save1, Table1251to1025);
                     string path = Marshal.PtrToStringAnsi((IntPtr)save1);
                     SaveTransParamMF saf = new SaveTransParamMF(0x10, (uint)((PCExternTP)r).RemCall, dname1, path);
@@ -619,20 +619,20 @@ namespace TransportParam_2_0
                     }
                     else
                         bufflength = 0;
-                    int standort = (int)Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveIn);
+                    IntPtr standort = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveIn);
                     PathConvert(standort, Table1251to1025);
                     string standard = Marshal.PtrToStringAnsi((IntPtr)standort);
 
-                    int eat2 = (int)Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveOut);
+                    IntPtr eat2 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveOut);
                     PathConvert(eat2, Table1251to1025);
                     string dname2 = Marshal.PtrToStringAnsi((IntPtr)eat2);
-                    int eat3 = (int)Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Trash);
+                    IntPtr eat3 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Trash);
                     PathConvert(eat3, Table1251to1025);
                     string dname3 = Marshal.PtrToStringAnsi((IntPtr)eat3);
-                    int eat4 = (int)Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Path);
+                    IntPtr eat4 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Path);
                     PathConvert(eat4, Table1251to1025);
                     string dname4 = Marshal.PtrToStringAnsi((IntPtr)eat4);
-                    int save3 = (int)Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).DllName);
+                    IntPtr save3 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).DllName);
                     PathConvert(save3, Table1251to1025);
                     string dname5 = Marshal.PtrToStringAnsi((IntPtr)save3);
                     // The value 2054 equals 0x806, the case label of this branch.
@@ -646,7 +646,7 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(ExternTransParamMF));
                     else
                         bufflength = 0;
-                    int save4 = (int)Marshal.StringToCoTaskMemAnsi(((PCUnknownTP)r).DllName);
+                    IntPtr save4 = Marshal.StringToCoTaskMemAnsi(((PCUnknownTP)r).DllName);
                     PathConvert(save4, Table1251to1025);
                     string dname6 = Marshal.PtrToStringAnsi((IntPtr)save4);
                     ExternTransParamMF exft = new ExternTransParamMF((uint)((PCUnknownTP)r).TransferType, (uint)((PCUnknownTP)r).RemCall, dname6, ((PCUnknownTP)r).Path);

@@ -18,6 +18,20 @@ namespace TransportParam_2_0
         public int routeType=-1;
         public RouteType(int rt){routeType = rt;}
         public RouteType(){}
+
+        public const int CommonExe = 0;
+        public const int FileRouter = 1;
+        public const int MQSeriesTransportBL = 2;
+        public const int RegistrableRouteTable = 3;
+        public const int JournalRemote = 4;
+        public const int MFTFReceiveDataset = 5;
+        public const int XMLModelTransportation = 16;
+        public const int ApplicationLogRouter = 2053;
+        public const int WinCryptFilesProcessing = 2054;
+        public const int WinCryptFilesProcessing2 = 2055;
+        public const int WinGirFilesProcessing = 2058;
+        public const int DB2QueryEachColumn = 2064;
+        public const int SQLServerInput = 2097;
      }
 
      #region custom attributes
