@@ -9,24 +9,25 @@ namespace TransportParam_2_0
     public struct CommTransParamMF
     {
         public MFRoute GeneralInfo;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.LARGE)]
-        public char[] subpath;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] recfm;
+        public LargeText subpath;
+        public FormatText recfm;
         public ushort lrecl;
         public ushort blksize;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.ADDPARAMS)]
-        public char[] addparams;
+        public AddParamsText addparams;
 
         public CommTransParamMF(uint type, uint remcall, string recfm, ushort lrecl, ushort blksize, string addparams, string path)
         {
+            char[] text;
             GeneralInfo.TrType = (uint)RemoteManager.GetInteger((int)type);
             GeneralInfo.RemCll = (uint)RemoteManager.GetInteger((int)remcall);
-            RemoteManager.FillStringValue(out this.subpath, path, TPConstants.LARGE);
-            RemoteManager.FillStringValue(out this.recfm, recfm, TPConstants.FORMAT);
+            RemoteManager.FillStringValue(out text, path, TPConstants.LARGE);
+            this.subpath = text;
+            RemoteManager.FillStringValue(out text, recfm, TPConstants.FORMAT);
+            this.recfm = text;
             this.lrecl = (ushort)((lrecl >> 8) | (lrecl << 8));
             this.blksize = (ushort)((blksize >> 8) | (blksize << 8));
-            RemoteManager.FillStringValue(out this.addparams, addparams, TPConstants.ADDPARAMS);
+            RemoteManager.FillStringValue(out text, addparams, TPConstants.ADDPARAMS);
+            this.addparams = text;
         }
     }
 }

@@ -9,19 +9,20 @@ namespace TransportParam_2_0
     public struct DirTransParamMF
     {
         public MFRoute GeneralInfo;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.LARGE)]
-        public char[] SubPath;
+        public LargeText SubPath;
         public uint WaitInterval;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.LARGE)]
-        public char[] Path;
+        public LargeText Path;
 
         public DirTransParamMF(uint type, uint remcall, uint wait, string subpath, string path)
         {
+            char[] text;
             GeneralInfo.TrType = (uint)RemoteManager.GetInteger((int)type);
             GeneralInfo.RemCll = (uint)RemoteManager.GetInteger((int)remcall);
-            RemoteManager.FillStringValue(out this.SubPath, subpath, TPConstants.LARGE);
+            RemoteManager.FillStringValue(out text, subpath, TPConstants.LARGE);
+            this.SubPath = text;
             this.WaitInterval = (uint)RemoteManager.GetInteger((int)wait);
-            RemoteManager.FillStringValue(out this.Path, path, TPConstants.LARGE);
+            RemoteManager.FillStringValue(out text, path, TPConstants.LARGE);
+            this.Path = text;
         }
     }
 }

@@ -9,17 +9,18 @@ namespace TransportParam_2_0
     public struct ExternTransParamMF
     {
         public MFRoute GeneralInfo;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] dllname;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.LARGE)]
-        public char[] path;
+        public FormatText dllname;
+        public LargeText path;
 
         public ExternTransParamMF(uint type, uint remcall, string dllname, string path)
         {
+            char[] text;
             GeneralInfo.TrType = (uint)RemoteManager.GetInteger((int)type);
             GeneralInfo.RemCll = (uint)RemoteManager.GetInteger((int)remcall);
-            RemoteManager.FillStringValue(out this.dllname, dllname, TPConstants.FORMAT);
-            RemoteManager.FillStringValue(out this.path, path, TPConstants.LARGE);
+            RemoteManager.FillStringValue(out text, dllname, TPConstants.FORMAT);
+            this.dllname = text;
+            RemoteManager.FillStringValue(out text, path, TPConstants.LARGE);
+            this.path = text;
         }
     }
 }

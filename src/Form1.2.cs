@@ -155,7 +155,7 @@ namespace TransportParam_2_0
                  // A local type-2 route named Remote_RouteTable... that is the active connection
                  // route must be detached before it is rewritten and re-attached after saving.
                  // Declining the prompt cancels the whole save.
-                 if (GetRouteType(myroute) == 2 && Program.RouteName.StartsWith("Remote_RouteTable") && mf == false && RegistryManager.IsConnectionRoute(RegistryManager.Is64bitSystem(), Program.RouteName))
+                 if (GetRouteType(myroute) == 2 && Program.RouteName.StartsWith("Remote_RouteTable", StringComparison.OrdinalIgnoreCase) && mf == false && RegistryManager.IsConnectionRoute(RegistryManager.Is64bitSystem(), Program.RouteName))
                  {
                      MessageBoxButtons btns = MessageBoxButtons.YesNo;
                      DialogResult res = MessageBox.Show("Вы пытаетесь изменить маршрут активного подключения " + Program.RouteName + ". Текущее подключение будет прервано и установится новое. Продолжить?", "Изменения маршрута подключения", btns);

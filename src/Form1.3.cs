@@ -648,10 +648,10 @@ namespace TransportParam_2_0
                 tabControl1.TabPages[tabControl1.TabPages.Count - 1].AccessibleDescription = routename;
                 // The tab title comes from the route name: "Remote_RouteTable_" is 18 characters,
                 // so "Remote_RouteTable_North" gives "Маршруты North".
-                if (routename.Equals("Remote_RouteTable"))
+                if (routename.Equals("Remote_RouteTable", StringComparison.OrdinalIgnoreCase))
                     tabControl1.TabPages[tabControl1.TabPages.Count - 1].Text = "Maршруты ЦВК";
                 else
-                    if (routename.StartsWith("Remote_RouteTable_"))
+                    if (routename.StartsWith("Remote_RouteTable_", StringComparison.OrdinalIgnoreCase))
                         tabControl1.TabPages[tabControl1.TabPages.Count - 1].Text = "Маршруты " + routename.Remove(0, 18);
                 // GetPositionOfRoute returns 0 when no row matches, so the highlight then lands on
                 // the first row.
@@ -742,7 +742,7 @@ namespace TransportParam_2_0
                     bool is64bitos = false;
                     // Connect and disconnect items show only for type 2 routes whose name starts
                     // with "Remote_RouteTable"; any other route leaves both hidden.
-                    if (routename.StartsWith("Remote_RouteTable"))
+                    if (routename.StartsWith("Remote_RouteTable", StringComparison.OrdinalIgnoreCase))
                     {
 
                         if (!Program.UseMF && RegistryManager.IsConnectionRoute(is64bitos, routename))

@@ -9,23 +9,24 @@ namespace TransportParam_2_0
     public struct KeyDBTransParamMF
     {
         public MFRoute GeneralInfo;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] dllName;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] schemaName;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] subsysName;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.PLAN)]
-        public char[] planName;
+        public FormatText dllName;
+        public FormatText schemaName;
+        public FormatText subsysName;
+        public PlanText planName;
 
         public KeyDBTransParamMF(uint remcall, string dllname, string schemaname, string subsysname, string planname)
         {
+            char[] text;
             GeneralInfo.TrType = (uint)RemoteManager.GetInteger(0x810);
             GeneralInfo.RemCll = (uint)RemoteManager.GetInteger((int)remcall);
-            RemoteManager.FillStringValue(out this.dllName, dllname, TPConstants.FORMAT);
-            RemoteManager.FillStringValue(out this.schemaName, schemaname, TPConstants.FORMAT);
-            RemoteManager.FillStringValue(out this.subsysName, subsysname, TPConstants.FORMAT);
-            RemoteManager.FillStringValue(out this.planName, planname, TPConstants.PLAN);
+            RemoteManager.FillStringValue(out text, dllname, TPConstants.FORMAT);
+            this.dllName = text;
+            RemoteManager.FillStringValue(out text, schemaname, TPConstants.FORMAT);
+            this.schemaName = text;
+            RemoteManager.FillStringValue(out text, subsysname, TPConstants.FORMAT);
+            this.subsysName = text;
+            RemoteManager.FillStringValue(out text, planname, TPConstants.PLAN);
+            this.planName = text;
         }
     }
 }

@@ -9,45 +9,46 @@ namespace TransportParam_2_0
     public struct MQTransParamMF
     {
         public MFRoute GeneralInfo;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.LARGE)]
-        public char[] SubPath;
+        public LargeText SubPath;
         public byte Version;
         public byte MQS_Type;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.PUTGETQUEUE)]
-        public char[] QMName;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.PUTGETQUEUE)]
-        public char[] PQName;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.PUTGETQUEUE)]
-        public char[] GQName;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] Format;
+        public QueueText QMName;
+        public QueueText PQName;
+        public QueueText GQName;
+        public FormatText Format;
         public ushort LocalCodeTable;
         public ushort RemoteCodeTable;
         public uint WaitInterval;
         public int TransportType;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.CONN)]
-        public char[] ConnName;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.CHANNEL)]
-        public char[] Channel;
+        public ConnText ConnName;
+        public ChannelText Channel;
 
         public MQTransParamMF(uint type, uint remcall, byte version, byte mqstype, string qmname, string pqname, string gqname, string format, ushort localtable, ushort remotetable, uint wait, byte[] transporttype, string conn, string channel, string path)
         {
+            char[] text;
             GeneralInfo.TrType = (uint)RemoteManager.GetInteger((int)type);
             GeneralInfo.RemCll = (uint)RemoteManager.GetInteger((int)remcall);
-            RemoteManager.FillStringValue(out this.SubPath, path, TPConstants.LARGE);
+            RemoteManager.FillStringValue(out text, path, TPConstants.LARGE);
+            this.SubPath = text;
             this.Version = version;
             this.MQS_Type = mqstype;
-            RemoteManager.FillStringValue(out this.QMName, qmname, TPConstants.PUTGETQUEUE);
-            RemoteManager.FillStringValue(out this.PQName, pqname, TPConstants.PUTGETQUEUE);
-            RemoteManager.FillStringValue(out this.GQName, gqname, TPConstants.PUTGETQUEUE);
-            RemoteManager.FillStringValue(out this.Format, format, TPConstants.FORMAT);
+            RemoteManager.FillStringValue(out text, qmname, TPConstants.PUTGETQUEUE);
+            this.QMName = text;
+            RemoteManager.FillStringValue(out text, pqname, TPConstants.PUTGETQUEUE);
+            this.PQName = text;
+            RemoteManager.FillStringValue(out text, gqname, TPConstants.PUTGETQUEUE);
+            this.GQName = text;
+            RemoteManager.FillStringValue(out text, format, TPConstants.FORMAT);
+            this.Format = text;
             this.LocalCodeTable = (ushort)((localtable >> 8) | (localtable << 8));
             this.RemoteCodeTable = (ushort)((remotetable >> 8) | (remotetable << 8));
             this.WaitInterval = (uint)RemoteManager.GetInteger((int)wait);
             // GetMFRoute gives back the bytes of the reversed value, so the four bytes are kept in their order
             this.TransportType = RemoteManager.GetInteger(System.BitConverter.ToInt32(transporttype, 0));
-            RemoteManager.FillStringValue(out this.ConnName, conn, TPConstants.CONN);
-            RemoteManager.FillStringValue(out this.Channel, channel, TPConstants.CHANNEL);
+            RemoteManager.FillStringValue(out text, conn, TPConstants.CONN);
+            this.ConnName = text;
+            RemoteManager.FillStringValue(out text, channel, TPConstants.CHANNEL);
+            this.Channel = text;
         }
     }
 }

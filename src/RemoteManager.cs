@@ -527,9 +527,7 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(DatasetTransParamMF));
                     else
                         bufflength = 0;
-                    // The type word comes from Program.RouteType, which holds the type of the
-                    // route that GetMFRoute read last.
-                    DatasetTransParamMF dtp = new DatasetTransParamMF((uint)Program.RouteType, (uint)((PCUndefTP)r).RemCall, ((MFDatasetTP)r).Recfm,
+                    DatasetTransParamMF dtp = new DatasetTransParamMF(0x05, (uint)((PCUndefTP)r).RemCall, ((MFDatasetTP)r).Recfm,
                         (ushort)((MFDatasetTP)r).Lrecl, (ushort)((MFDatasetTP)r).Blksize, ((MFDatasetTP)r).Volser, (byte)((MFDatasetTP)r).Alcunit,
                         ((MFDatasetTP)r).PrimaryUnitCount, ((MFDatasetTP)r).SecondaryUnitCount, ((MFDatasetTP)r).AdditionalParams, ((MFDatasetTP)r).DatasetName);
                     Marshal.StructureToPtr(dtp, ptrmsg, true);

@@ -9,30 +9,31 @@ namespace TransportParam_2_0
     public struct SignTransParamMF
     {
         public MFRoute GeneralInfo;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] DllName;
+        public FormatText DllName;
         public ushort KeyUnitType;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] SubPath;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] ArchiveIn;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] ArchiveOut;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
-        public char[] Trash;
+        public FormatText SubPath;
+        public FormatText ArchiveIn;
+        public FormatText ArchiveOut;
+        public FormatText Trash;
         public int Options;
 
         public SignTransParamMF(uint type, uint remcall, string dllname, int keyunittype, string path, string archivein, string archiveout, string trash, int options)
         {
+            char[] text;
             GeneralInfo.TrType = (uint)RemoteManager.GetInteger((int)type);
             GeneralInfo.RemCll = (uint)RemoteManager.GetInteger((int)remcall);
-            RemoteManager.FillStringValue(out this.DllName, dllname, TPConstants.FORMAT);
+            RemoteManager.FillStringValue(out text, dllname, TPConstants.FORMAT);
+            this.DllName = text;
             // 16-bit big-endian: GetMFRoute takes the high byte of the value read
             this.KeyUnitType = (ushort)(keyunittype << 8);
-            RemoteManager.FillStringValue(out this.SubPath, path, TPConstants.FORMAT);
-            RemoteManager.FillStringValue(out this.ArchiveIn, archivein, TPConstants.FORMAT);
-            RemoteManager.FillStringValue(out this.ArchiveOut, archiveout, TPConstants.FORMAT);
-            RemoteManager.FillStringValue(out this.Trash, trash, TPConstants.FORMAT);
+            RemoteManager.FillStringValue(out text, path, TPConstants.FORMAT);
+            this.SubPath = text;
+            RemoteManager.FillStringValue(out text, archivein, TPConstants.FORMAT);
+            this.ArchiveIn = text;
+            RemoteManager.FillStringValue(out text, archiveout, TPConstants.FORMAT);
+            this.ArchiveOut = text;
+            RemoteManager.FillStringValue(out text, trash, TPConstants.FORMAT);
+            this.Trash = text;
             this.Options = RemoteManager.GetInteger(options);
         }
     }

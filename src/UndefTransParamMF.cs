@@ -9,14 +9,15 @@ namespace TransportParam_2_0
     public struct UndefTransParamMF
     {
         public MFRoute GeneralInfo;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.LARGE)]
-        public char[] path;
+        public LargeText path;
 
         public UndefTransParamMF(uint type, uint remcall, string path)
         {
+            char[] text;
             GeneralInfo.TrType = (uint)RemoteManager.GetInteger((int)type);
             GeneralInfo.RemCll = (uint)RemoteManager.GetInteger((int)remcall);
-            RemoteManager.FillStringValue(out this.path, path, TPConstants.LARGE);
+            RemoteManager.FillStringValue(out text, path, TPConstants.LARGE);
+            this.path = text;
         }
     }
 }
