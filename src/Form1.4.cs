@@ -139,8 +139,9 @@ namespace TransportParam_2_0
                 else
                     Program.rM.DelRouteFromReg(name, false);
                 changed = false;
-                Program.PCRouteCollection.Remove(route);
+                // The row goes first: selecting the next row reloads that route in the collection
                 dgv.Rows.RemoveAt(dgv.SelectedRows[0].Index);
+                Program.PCRouteCollection.Remove(route);
                 ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 4u, "Маршрут " + name + " удален");
             }
             catch (Exception ex)

@@ -77,7 +77,10 @@ namespace TransportParam_2_0
         /// </summary>
         public string[] GetListOfRoutes()
         {
-            return VELVERORoot.GetSubKeyNames();
+            // In name order, as the Windows registry lists them
+            string[] names = VELVERORoot.GetSubKeyNames();
+            Array.Sort(names, StringComparer.OrdinalIgnoreCase);
+            return names;
         }
 
         /// <summary>

@@ -103,6 +103,31 @@ static class Ui
         };
     }
 
+    /// <summary>Types a file name into the file dialog and presses Open</summary>
+    public static Func<Form, bool> ChooseFile(string path)
+    {
+        return f =>
+        {
+            foreach (Control c in All(f))
+                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)
+                    c.Text = path;
+            foreach (Control c in All(f))
+                if (c is Button && c.Text == "Open")
+                    f.BeginInvoke((Action)(() => ((Button)c).PerformClick()));
+            return true;
+        };
+    }
+
+    static IEnumerable<Control> All(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control child in All(c))
+                yield return child;
+        }
+    }
+
     public static T Get<T>(Control parent, string name) where T : Control
     {
         return (T)parent.Controls.Find(name, true)[0];
