@@ -76,10 +76,14 @@ namespace TransportParam_2_0
             foreach (string name in Program.rM.GetListOfRoutes())
                 Program.PCRouteCollection.Add(Program.rM.RTAConversion(Program.rM.GetRoute(name, false)));
             Program.PCRouteCollection.Sort(new RouteComparer());
-            foreach (PCUndefTP route in Program.PCRouteCollection)
+            // A copy: adding the first row shows that route, which puts it back into the collection
+            foreach (PCUndefTP route in Program.PCRouteCollection.ToArray())
             {
                 string name = route.Name.Substring(route.Name.LastIndexOf("\\") + 1);
-                int index = dataGridView1.Rows.Add(name, GetRouteType(route).ToString());
+                // The row is filled before it is added: adding selects it, and selecting reads its name
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(dataGridView1, name, GetRouteType(route).ToString());
+                int index = dataGridView1.Rows.Add(row);
                 if (GetRouteType(route) == 2 && RegistryManager.IsConnectionRoute(RegistryManager.Is64bitSystem(), name))
                     ApplyStyles(dataGridView1.Rows[index].Cells[0]);
             }
@@ -104,7 +108,9 @@ namespace TransportParam_2_0
                 if (route == null)
                     continue;
                 Program.PCRouteCollection.Add(route);
-                dataGridView2.Rows.Add(name, Program.RouteType.ToString());
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(dataGridView2, name, Program.RouteType.ToString());
+                dataGridView2.Rows.Add(row);
             }
         }
 

@@ -25,6 +25,8 @@ static class Ui
         Program.UseMF = false;
         Program.RouteName = "";
         Program.RouteType = 0;
+        if (Program.RemM.connection != null)
+            Program.RemM.RemoveConnection(Program.RemM.connection.ConnectionRoute, Program.RemM.connection);
         Program.RemM = new RemoteManager();
     }
 
