@@ -344,6 +344,7 @@ namespace TransportParam_2_0
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column1,
             this.Column2});
+            this.dataGridView1.ContextMenuStrip = this.contextRoutePC;
             this.dataGridView1.Location = new System.Drawing.Point(3, 3);
             this.dataGridView1.MultiSelect = false;
             this.dataGridView1.Name = "dataGridView1";
@@ -376,6 +377,7 @@ namespace TransportParam_2_0
             this.dataGridView2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column3,
             this.Column4});
+            this.dataGridView2.ContextMenuStrip = this.contextRoutePC;
             this.dataGridView2.Location = new System.Drawing.Point(3, 3);
             this.dataGridView2.MultiSelect = false;
             this.dataGridView2.Name = "dataGridView2";
@@ -2256,7 +2258,7 @@ namespace TransportParam_2_0
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(710, 515);
+            this.button13.Location = new System.Drawing.Point(720, 548);
             this.button13.Name = "button13";
             this.button13.Size = new System.Drawing.Size(90, 23);
             this.button13.TabIndex = 134;

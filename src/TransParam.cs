@@ -492,9 +492,8 @@ namespace TransportParam_2_0
 
                     if(mf)
                     {
-                        // Mainframe names are kept upper-case and sorted, so this insert index
-                        // only has to be in range.
-                        Program.RemM.MFRouteNames.Insert(position+1, textBox1.Text.ToUpper());
+                        // Mainframe names are kept upper-case and sorted; the list may be empty.
+                        Program.RemM.MFRouteNames.Add(textBox1.Text.ToUpper());
                         Program.RemM.MFRouteNames.Sort();
                     }
 

@@ -156,10 +156,12 @@ public class MfRouteTests
     {
         using (Form1 form = Connected())
         {
-            Send(new PCDirTP("DIR1", "in/dir", 1, 15));
-            Send(new PCMQTransParam("MQ1"));
             OpenTab(form);
+            Ui.Menu(form, "toolStripMenuItem2", Ui.SetRoute("MQ1", "2"));
+            Assert.Empty(Ui.Seen.Skip(1));
+            Assert.IsType<PCMQTransParam>(Stored("MQ1"));
             Ui.Select(form, "MQ1");
+            Assert.Equal(2, Program.RouteType);
             bool refused = false;
             Ui.Menu(form, "toolStripMenuItem2", f =>
             {
