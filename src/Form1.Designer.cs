@@ -384,7 +384,7 @@ namespace TransportParam_2_0
             this.dataGridView2.ReadOnly = true;
             this.dataGridView2.RowHeadersVisible = false;
             this.dataGridView2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView2.Size = new System.Drawing.Size(275, 565);
+            this.dataGridView2.Size = new System.Drawing.Size(275, 530);
             this.dataGridView2.TabIndex = 0;
             // 
             // Column3
@@ -2258,7 +2258,7 @@ namespace TransportParam_2_0
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(720, 548);
+            this.button13.Location = new System.Drawing.Point(3, 540);
             this.button13.Name = "button13";
             this.button13.Size = new System.Drawing.Size(90, 23);
             this.button13.TabIndex = 134;

@@ -1,3 +1,8 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using TransportParam_2_0;
@@ -18,6 +23,32 @@ public class StartTests
         {
             Assert.Equal("alpha", form.dataGridView1.Rows[0].Cells[0].Value.ToString().ToLower());
             Assert.Equal("4", form.dataGridView1.Rows[0].Cells[1].Value.ToString());
+        }
+    }
+
+    [Fact]
+    public void ASecondCopyIsRefused()
+    {
+        string dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "src", "bin", "Debug", "net48"));
+        string log = Path.Combine(Path.GetTempPath(), "msgmgr-" + Guid.NewGuid().ToString("N"));
+        ProcessStartInfo start = new ProcessStartInfo(Path.Combine(dir, "TransportParam"), "TransportParam.exe") { WorkingDirectory = dir, UseShellExecute = false };
+        start.EnvironmentVariables["MSGMGR_LOG"] = log;
+        Func<int> started = () => File.Exists(log) ? File.ReadAllLines(log).Count(l => l.Contains("TransportParam запущена в обычном режиме")) : 0;
+        Process first = Process.Start(start), second = null;
+        try
+        {
+            for (int i = 0; i < 300 && started() == 0; i++)
+                Thread.Sleep(100);
+            Assert.Equal(1, started());
+            second = Process.Start(start);
+            Assert.False(second.WaitForExit(8000));
+            Assert.Equal(1, started());
+        }
+        finally
+        {
+            first.Kill();
+            if (second != null && !second.HasExited)
+                second.Kill();
         }
     }
 }
