@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -23,6 +24,25 @@ public class StartTests
         {
             Assert.Equal("alpha", form.dataGridView1.Rows[0].Cells[0].Value.ToString().ToLower());
             Assert.Equal("4", form.dataGridView1.Rows[0].Cells[1].Value.ToString());
+        }
+    }
+
+    [Fact]
+    public void AnUnavailableRegistryEndsTheStart()
+    {
+        Ui.Reset();
+        Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\VELVERO", false);
+        // A file where the VELVERO key's folder would be: the branch can be neither opened nor created
+        string blocked = Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "LocalMachine", "software", "velvero");
+        File.WriteAllText(blocked, "");
+        try
+        {
+            Ui.Do(() => typeof(Program).GetMethod("Launch", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), Ui.Press(DialogResult.OK));
+            Assert.Equal(new[] { "Недоступен реестр: Невозможно открыть или создать раздел реестра HKLM\\SOFTWARE\\VELVERO\\Router. Проверьте наличие данного раздела и права на него" }, Ui.Seen);
+        }
+        finally
+        {
+            File.Delete(blocked);
         }
     }
 
