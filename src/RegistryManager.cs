@@ -115,13 +115,7 @@ namespace TransportParam_2_0
         public object RTAConversion(object route)
         {
             PCUnknownTP raw = (PCUnknownTP)route;
-            object result = null;
-            foreach (object template in TPConstants.RouteTemplates)
-                foreach (Attribute attr in template.GetType().GetCustomAttributes(false))
-                    if (result == null && attr is RouteType && ((RouteType)attr).routeType == raw.TransferType)
-                        result = template.GetType().GetConstructor(new Type[] { typeof(string) }).Invoke(new object[] { raw.Name });
-            if (result == null)
-                result = new PCUnknownTP(raw.Name, raw.TransferType);
+            object result = SetRoute.CreateNewRoute(raw.TransferType, raw.Name, raw.TransferType.ToString());
 
             Dictionary<string, object> undeclared = new Dictionary<string, object>();
             foreach (KeyValuePair<string, object> value in raw.UndeclaredParams)

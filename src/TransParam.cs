@@ -631,7 +631,7 @@ namespace TransportParam_2_0
         /// <param name="rt">Тип маршрута</param>
         /// <param name="newRouteName">Имя создаваемого маршрута</param>
         /// <param name="newRouteType">Переменная-костыль</param>
-        private object CreateNewRoute(int rt, string newRouteName, string newRouteType)
+        internal static object CreateNewRoute(int rt, string newRouteName, string newRouteType)
         {
             // Builds an empty route of type rt by calling the string constructor of the first
             // template class whose RouteType attribute equals rt. Only the template's class is
