@@ -37,7 +37,7 @@ namespace TransportParam_2_0
                 using (RegistryKey root = Registry.LocalMachine.CreateSubKey(RouterPath))
                 {
                     string probe = "TransportParam.Rights." + Guid.NewGuid().ToString("N");
-                    using (RegistryKey test = root.CreateSubKey(probe)) { }
+                    root.CreateSubKey(probe).Close();
                     root.DeleteSubKey(probe, false);
                 }
                 return true;
@@ -127,12 +127,15 @@ namespace TransportParam_2_0
                     {
                         Type t = Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
                         pi.SetValue(result, t.IsInstanceOfType(value.Value) ? value.Value : Convert.ChangeType(value.Value, t), null);
-                        continue;
                     }
-                    catch (Exception) { }
+                    catch (Exception)
+                    {
+                        // A value of another kind than its property stays as it was read
+                        undeclared[value.Key] = value.Value;
+                    }
                 }
                 // The type is carried by the class itself
-                if (!value.Key.Equals("TransferType", StringComparison.OrdinalIgnoreCase))
+                else if (!value.Key.Equals("TransferType", StringComparison.OrdinalIgnoreCase))
                     undeclared[value.Key] = value.Value;
             }
             ((PCUndefTP)result).UndeclaredParams = undeclared;
