@@ -16,9 +16,8 @@ public class StartTests
     [Fact]
     public void StartListsRoutesOfTheRegistryBranch()
     {
-        using (RegistryKey root = Registry.LocalMachine.CreateSubKey(RegistryManager.RouterPath))
-        using (RegistryKey route = root.CreateSubKey("Alpha"))
-            route.SetValue("TransferType", 4, RegistryValueKind.DWord);
+        Ui.Reset();
+        Ui.Route("Alpha", 4);
         Program.rM = new RegistryManager(RegistryManager.GetRegistryRights());
         using (Form1 form = new Form1(true))
         {
