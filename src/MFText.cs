@@ -7,13 +7,16 @@ namespace TransportParam_2_0
     /// <summary>
     /// Текстовые поля записей ЦВК. Поле передаётся целиком в кодировке ПК, с нулями после текста:
     /// Mono записывает поле char[] только до первого нуля, оставляя остаток поля как есть.
-    /// К char[] и из char[] поля приводятся неявно.
+    /// К char[] (текст до первого нуля) и из char[] поля приводятся неявно.
     /// </summary>
     static class MFText
     {
-        public static char[] ToChars(byte[] bytes, int length)
+        public static char[] ToChars(byte[] bytes)
         {
-            return bytes == null ? new char[length] : Encoding.Default.GetChars(bytes);
+            if (bytes == null)
+                return new char[0];
+            int end = Array.IndexOf(bytes, (byte)0);
+            return Encoding.Default.GetChars(bytes, 0, end < 0 ? bytes.Length : end);
         }
 
         public static byte[] ToBytes(char[] chars, int length)
@@ -33,7 +36,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.LARGE)]
         public byte[] Bytes;
-        public static implicit operator char[](LargeText text) { return MFText.ToChars(text.Bytes, TPConstants.LARGE); }
+        public static implicit operator char[](LargeText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator LargeText(char[] chars) { return new LargeText { Bytes = MFText.ToBytes(chars, TPConstants.LARGE) }; }
     }
 
@@ -42,7 +45,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.CONN)]
         public byte[] Bytes;
-        public static implicit operator char[](ConnText text) { return MFText.ToChars(text.Bytes, TPConstants.CONN); }
+        public static implicit operator char[](ConnText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator ConnText(char[] chars) { return new ConnText { Bytes = MFText.ToBytes(chars, TPConstants.CONN) }; }
     }
 
@@ -51,7 +54,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.ADDPARAMS)]
         public byte[] Bytes;
-        public static implicit operator char[](AddParamsText text) { return MFText.ToChars(text.Bytes, TPConstants.ADDPARAMS); }
+        public static implicit operator char[](AddParamsText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator AddParamsText(char[] chars) { return new AddParamsText { Bytes = MFText.ToBytes(chars, TPConstants.ADDPARAMS) }; }
     }
 
@@ -60,7 +63,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.PUTGETQUEUE)]
         public byte[] Bytes;
-        public static implicit operator char[](QueueText text) { return MFText.ToChars(text.Bytes, TPConstants.PUTGETQUEUE); }
+        public static implicit operator char[](QueueText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator QueueText(char[] chars) { return new QueueText { Bytes = MFText.ToBytes(chars, TPConstants.PUTGETQUEUE) }; }
     }
 
@@ -69,7 +72,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.VOLSER)]
         public byte[] Bytes;
-        public static implicit operator char[](VolserText text) { return MFText.ToChars(text.Bytes, TPConstants.VOLSER); }
+        public static implicit operator char[](VolserText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator VolserText(char[] chars) { return new VolserText { Bytes = MFText.ToBytes(chars, TPConstants.VOLSER) }; }
     }
 
@@ -78,7 +81,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.FORMAT)]
         public byte[] Bytes;
-        public static implicit operator char[](FormatText text) { return MFText.ToChars(text.Bytes, TPConstants.FORMAT); }
+        public static implicit operator char[](FormatText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator FormatText(char[] chars) { return new FormatText { Bytes = MFText.ToBytes(chars, TPConstants.FORMAT) }; }
     }
 
@@ -87,7 +90,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.CHANNEL)]
         public byte[] Bytes;
-        public static implicit operator char[](ChannelText text) { return MFText.ToChars(text.Bytes, TPConstants.CHANNEL); }
+        public static implicit operator char[](ChannelText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator ChannelText(char[] chars) { return new ChannelText { Bytes = MFText.ToBytes(chars, TPConstants.CHANNEL) }; }
     }
 
@@ -96,7 +99,7 @@ namespace TransportParam_2_0
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = TPConstants.PLAN)]
         public byte[] Bytes;
-        public static implicit operator char[](PlanText text) { return MFText.ToChars(text.Bytes, TPConstants.PLAN); }
+        public static implicit operator char[](PlanText text) { return MFText.ToChars(text.Bytes); }
         public static implicit operator PlanText(char[] chars) { return new PlanText { Bytes = MFText.ToBytes(chars, TPConstants.PLAN) }; }
     }
 }

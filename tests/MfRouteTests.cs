@@ -130,9 +130,12 @@ public class MfRouteTests
                 int number = Convert.ToInt32(e[1]);
                 string panel = "Route" + (new[] { 0, 1, 2, 3, 4, 5, 16, 2054, 2058, 2064, 2097 }.Contains(number) ? e[1] : "999");
                 Assert.True(Ui.Get<Panel>(form, panel).Visible, e[0]);
-                Assert.Equal(e[3], Ui.Get<TextBox>(form, e[2]).Text.TrimEnd('\0'));
+                Assert.Equal(e[3], Ui.Get<TextBox>(form, e[2]).Text);
             }
-            Assert.Equal("R1", Ui.Get<ComboBox>(form, "ArchiveIn").Text == "" ? "" : "R1");
+            Ui.Select(form, "R2054");
+            Assert.Equal("R1", Ui.Get<ComboBox>(form, "ArchiveIn").Text);
+            Assert.Equal("R0", Ui.Get<ComboBox>(form, "Path2054").Text);
+            Assert.Equal("Отключено", Ui.Get<ComboBox>(form, "Trash").Text);
         }
     }
 
@@ -147,7 +150,7 @@ public class MfRouteTests
             Ui.Get<TextBox>(form, "WaitInterval4").Text = "45";
             Ui.Click(form, "button13");
             Assert.Equal(45, ((PCDirTP)Stored("DIR1")).WaitInterval);
-            Assert.Equal("in/dir", ((PCDirTP)Stored("DIR1")).Path.TrimEnd('\0'));
+            Assert.Equal("in/dir", ((PCDirTP)Stored("DIR1")).Path);
         }
     }
 
@@ -194,13 +197,13 @@ public class MfRouteTests
             Ui.Menu(form, "toolStripMenuItem6");
             SetRoute dialog = Application.OpenForms.OfType<SetRoute>().Single();
             Ui.Do(() => { Ui.Get<TextBox>(dialog, "textBox1").Text = "DUP"; Ui.Get<Button>(dialog, "button2").PerformClick(); });
-            Assert.Equal("src/path", ((PCUndefTP)Stored("DUP")).Path.TrimEnd('\0'));
+            Assert.Equal("src/path", ((PCUndefTP)Stored("DUP")).Path);
 
             Ui.Select(form, "SRC");
             Ui.Menu(form, "toolStripMenuItem4");
             Ui.Select(form, "DST");
             Ui.Menu(form, "toolStripMenuItem5", Ui.Press(DialogResult.Yes));
-            Assert.Equal("src/path", ((PCUndefTP)Stored("DST")).Path.TrimEnd('\0'));
+            Assert.Equal("src/path", ((PCUndefTP)Stored("DST")).Path);
             Assert.Equal(1, ((PCUndefTP)Stored("DST")).RemCall);
 
             Ui.Menu(form, "toolStripMenuItem1", Ui.Press(DialogResult.Yes));

@@ -33,7 +33,7 @@ public class RemoteRecordTests
             {
                 object a = pi.GetValue(route, null), b = back.GetType().GetProperty(pi.Name).GetValue(back, null);
                 if (a is byte[]) Assert.Equal((byte[])a, (byte[])b);
-                else Assert.True(Convert.ToString(a) == Convert.ToString(b).TrimEnd((char)0), pi.Name + ": [" + a + "] != [" + b + "]");
+                else Assert.True(Convert.ToString(a) == Convert.ToString(b), pi.Name + ": [" + a + "] != [" + b + "]");
             }
     }
 
