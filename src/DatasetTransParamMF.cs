@@ -28,8 +28,8 @@ namespace TransportParam_2_0
             this.datasetName = text;
             RemoteManager.FillStringValue(out text, recfm, TPConstants.FORMAT);
             this.recfm = text;
-            this.lrecl = (ushort)((lrecl >> 8) | (lrecl << 8));
-            this.blksize = (ushort)((blksize >> 8) | (blksize << 8));
+            this.lrecl = RemoteManager.GetTables(lrecl);
+            this.blksize = RemoteManager.GetTables(blksize);
             RemoteManager.FillStringValue(out text, volser, TPConstants.VOLSER);
             this.volser = text;
             this.alcunit = alcunit;

@@ -40,8 +40,8 @@ namespace TransportParam_2_0
             this.GQName = text;
             RemoteManager.FillStringValue(out text, format, TPConstants.FORMAT);
             this.Format = text;
-            this.LocalCodeTable = (ushort)((localtable >> 8) | (localtable << 8));
-            this.RemoteCodeTable = (ushort)((remotetable >> 8) | (remotetable << 8));
+            this.LocalCodeTable = RemoteManager.GetTables(localtable);
+            this.RemoteCodeTable = RemoteManager.GetTables(remotetable);
             this.WaitInterval = (uint)RemoteManager.GetInteger((int)wait);
             // GetMFRoute gives back the bytes of the reversed value, so the four bytes are kept in their order
             this.TransportType = RemoteManager.GetInteger(System.BitConverter.ToInt32(transporttype, 0));

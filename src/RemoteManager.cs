@@ -362,7 +362,7 @@ namespace TransportParam_2_0
         /// <summary>
         /// Swaps the two bytes of a 16-bit big-endian field. For example, 0x1234 becomes 0x3412.
         /// </summary>
-        public ushort GetTables(ushort tableval)
+        public static ushort GetTables(ushort tableval)
         {
             byte[] bval = BitConverter.GetBytes(tableval);
             byte tmp = bval[0];
