@@ -237,10 +237,11 @@ int Get_RecodeTable(signed char *table, int source, int dest)
     return 0;
 }
 
-/* Recodes the zero-ended bytes at ptr through the table (its 255 entries cover bytes 0 to 254). */
+/* Recodes the zero-ended bytes at ptr through the table (its 255 entries cover bytes 0 to 254).
+   A null ptr (a text that was never set) is nothing to recode. */
 int PathConvert(unsigned char *ptr, signed char *table)
 {
-    for (; *ptr != 0; ptr++)
+    for (; ptr != NULL && *ptr != 0; ptr++)
         if (*ptr < 255)
             *ptr = (unsigned char)table[*ptr];
     return 0;

@@ -176,6 +176,8 @@ public class MfRouteTests
             Assert.IsType<MFDatasetTP>(Stored("NEW5"));
             Assert.Equal(5, Program.RouteType);
             Assert.Contains("NEW5:5", Remote(form));
+            Ui.Menu(form, "toolStripMenuItem2", Ui.SetRoute("KEYDB", "2064"));
+            Assert.IsType<MFKeyDBP>(Stored("KEYDB"));
         }
     }
 
