@@ -486,12 +486,15 @@ namespace TransportParam_2_0
                             GetValueFromComboBox(paramlist, ArchiveOut, "ArchiveOut", false, names);
                             GetValueFromComboBox(paramlist, Trash, "Trash", false, names);
                             GetValueFromComboBox(paramlist, Path2054, "Path", false, names);
+                            // Each chosen folder is stored as ":" and the route name. For "Отключено"
+                            // (disabled) the combo-box helper stores null, which removes the value.
+                            foreach (string folder in new string[] { "ArchiveIn", "ArchiveOut", "Trash", "Path" })
+                                if (paramlist[folder] != null) paramlist[folder] = ":" + paramlist[folder];
                         }
                         else
                         {
-                            // On the mainframe each folder value is prefixed with ":", and
-                            // "Отключено" (disabled) becomes an empty string. Locally the
-                            // combo-box helper stores null for disabled instead.
+                            // On the mainframe each folder value is prefixed with ":" as well, and
+                            // "Отключено" (disabled) becomes an empty string.
                             if (ArchiveIn.Text != "Отключено")
                                 paramlist.Add("ArchiveIn", ":" + ArchiveIn.Text);
                             else paramlist.Add("ArchiveIn", "");

@@ -168,10 +168,16 @@ public class PcRouteJobTests
             Ui.Get<CheckBox>(form, "FormatOut").Checked = true;
             Ui.Get<CheckBox>(form, "SignOut").Checked = true;
             Ui.Get<CheckBox>(form, "FormatIn").Checked = false;
+            Ui.Get<ComboBox>(form, "ArchiveOut").Text = "gamma";
             Ui.Click(form, "button_SaveRouteSettings");
             Assert.Equal(10, Ui.Value("sign", "Options"));
             Assert.Equal(8, Ui.Value("sign", "KeyUnitType"));
             Assert.Null(Ui.Value("sign", "Trash"));
+            Assert.Equal(":gamma", Ui.Value("sign", "ArchiveOut"));
+            Ui.Select(form, "crypt");
+            Ui.Select(form, "sign");
+            Assert.Equal("alpha", Ui.Get<ComboBox>(form, "ArchiveIn").Text);
+            Assert.Equal("gamma", Ui.Get<ComboBox>(form, "ArchiveOut").Text);
         }
     }
 
