@@ -105,17 +105,23 @@ static class Ui
         };
     }
 
-    /// <summary>Types a file name into the file dialog and presses Open</summary>
+    /// <summary>Opens the file's folder in the file dialog, then types the file name and presses Open.
+    /// Mono's dialog may open on a folder that is gone (its last folder, kept in the home folder),
+    /// and there it refuses any file.</summary>
     public static Func<Form, bool> ChooseFile(string path)
     {
         return f =>
         {
-            foreach (Control c in All(f))
-                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)
-                    c.Text = path;
-            foreach (Control c in All(f))
-                if (c is Button && c.Text == "Open")
-                    f.BeginInvoke((Action)(() => ((Button)c).PerformClick()));
+            ComboBox name = All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList);
+            Button open = All(f).OfType<Button>().First(b => b.Text == "Open");
+            f.BeginInvoke((Action)(() =>
+            {
+                foreach (string text in new[] { System.IO.Path.GetDirectoryName(path), path })
+                {
+                    name.Text = text;
+                    open.PerformClick();
+                }
+            }));
             return true;
         };
     }
