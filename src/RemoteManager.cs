@@ -124,7 +124,8 @@ namespace TransportParam_2_0
             List<string> routenames = new List<string>();
             IntPtr deviderpath = IntPtr.Zero;
             string s = "";
-            connection.refRespath = Marshal.StringToCoTaskMemAnsi(s);
+            // Set_SubPath gives the path in a buffer of its own.
+            connection.refRespath = IntPtr.Zero;
             int res = Set_SubPath(connection.refPath, connection.refSubpath, out connection.refRespath, 0);
             if (res < 0)
             {
@@ -147,7 +148,10 @@ namespace TransportParam_2_0
             // Only the first zero-terminated name is checked. An empty first name also fails the
             // pattern and yields null.
             if (!Regex.IsMatch(t, @"^[a-zA-Z0-9]+$", RegexOptions.IgnoreCase))
+            {
+                BasicDelBuf(deviderpath);
                 return null;
+            }
             int i = 0;
             int j = -1;
             IntPtr tmppointer = deviderpath;
@@ -168,6 +172,7 @@ namespace TransportParam_2_0
                 }
                 i++;
             } while (i != res);
+            BasicDelBuf(deviderpath);
             // Cached so GetListOfRoutes can return it without another round trip.
             MFRouteNames = routenames;
             return routenames;
@@ -396,8 +401,10 @@ namespace TransportParam_2_0
             string subpath = "DD:TBROUTER(" + name + ")";
             IntPtr newsubpath = Marshal.StringToCoTaskMemAnsi(subpath);
             string s = "";
-            IntPtr newpath = Marshal.StringToCoTaskMemAnsi(s);
+            // Set_SubPath gives the new path in a buffer of its own.
+            IntPtr newpath = IntPtr.Zero;
             int status = Set_SubPath(connection.refPath, newsubpath, out newpath, 2);
+            Marshal.FreeCoTaskMem(newsubpath);
             if (status < 0)
             {
                 ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520201, "Ошибка получения данных", "Не удалось установить маршрут второго уровня: ошибка " + Convert.ToString(status, 16));
@@ -450,10 +457,12 @@ namespace TransportParam_2_0
                 {
                     ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520205, "Ошибка получения данных с ЦВК", "Не удалось конвертировать буфер: ошибка " + Convert.ToString(status, 16));
                     ApplicationLogRecord.SendLog(Program.LogLevels.Error, 0xE8520205, "Не удалось конвертировать буфер: ошибка " + Convert.ToString(status,16));
+                    Marshal.FreeCoTaskMem(ptrmsg);
                     return;
                 }
             }
             status = Send(ref_newpath, ptrmsg, bufflength, 0);
+            Marshal.FreeCoTaskMem(ptrmsg);
             if (status < 0)
             {
                 ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520302, "Ошибка отправки данных на ЦВК", "Не удалось записать данные на мейнфрейм: ошибка " + Convert.ToString(status, 16));
@@ -639,7 +648,7 @@ namespace TransportParam_2_0
                     Marshal.StructureToPtr(sflleT, ptrmsg, true);
                     return ptrmsg;
                 default:
-                    ptrmsg = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ExternTransParamMF)));
+                    ptrmsg = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(ExternTransParamMF)));
                     if (code)
                         bufflength = (uint)Marshal.SizeOf(typeof(ExternTransParamMF));
                     else
@@ -693,13 +702,16 @@ namespace TransportParam_2_0
                     // Reads back the value that SetStreamOptimization wrote into the RemoteConnect
                     // block.
                     int status = CancelStreamOptimization(cs.refPath, (uint)Marshal.ReadInt32(cs.RemoteConnect), 0);
+                    // The stream is cancelled once: a later call for the same connection (on
+                    // close, say) does nothing.
+                    cs.HasConnection = false;
                     if (status < 0)
                     {
-                        // The hex text of the status is parsed back into an unsigned value and
-                        // used as the message code.
-                        ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Warning, Convert.ToUInt32("0x" + status.ToString("X")),
+                        // The hex text of the status is parsed back (base 16) into an unsigned
+                        // value and used as the message code.
+                        ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Warning, Convert.ToUInt32("0x" + status.ToString("X"), 16),
                             "Ошибка окончания соединения", "Произошёл разрыв соединения с мейнфреймом. Подробнее об этой ошибке см. в документации по Basic.dll");
-                        ApplicationLogRecord.SendLog(Program.LogLevels.Warning, Convert.ToUInt32("0x" + status.ToString("X")), "Не удалось отключиться от мейнфрейма. При выходе произошел разрыв соединения.");
+                        ApplicationLogRecord.SendLog(Program.LogLevels.Warning, Convert.ToUInt32("0x" + status.ToString("X"), 16), "Не удалось отключиться от мейнфрейма. При выходе произошел разрыв соединения.");
                     }
                 }
             }
