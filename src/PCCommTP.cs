@@ -81,6 +81,7 @@ namespace TransportParam_2_0
         /// <param name="addparams">Дополнительные параметры, строкой к примеру "1234567890*1234567890*1234567890*"</param>
         public PCCommTP(string name, string path, int rc, string recfm, ushort lrecl, ushort blk, string addparams) : base(name, path, rc)
         {
+            this.Description = "Обмен данными через Personal Communications";
             this.recfm = recfm;
             this.lrecl = lrecl;
             this.Blksize = blk;

@@ -291,9 +291,7 @@ namespace TransportParam_2_0
                     // Item 2 is "2 - ..." in both lists, so a new route starts as type 2.
                     RouteTypeChoice.SelectedItem = RouteTypeChoice.Items[2];
                     button2.Enabled = false;
-                    // Disabled only after the selection above, because selecting item 2 writes "2"
-                    // into the type box, and that box's handler turns OK back on while the name is
-                    // still empty.
+                    // OK starts disabled, since the name is still empty.
                     break;
                 }
                 default:  //for duplicating
@@ -317,8 +315,8 @@ namespace TransportParam_2_0
             // first space becomes the type, e.g. "16 - ..." gives "16".
             if(RouteTypeChoice.SelectedItem != RouteTypeChoice.Items[RouteTypeChoice.Items.Count-1])
                 RouteTypeText.Text = RouteTypeChoice.SelectedItem.ToString().Substring(0,RouteTypeChoice.SelectedItem.ToString().IndexOf(' '));
-            // Setting the type text enables OK through its handler, so an empty name disables it
-            // again here.
+            // Setting the type text runs its handler, which checks the name as well; an empty
+            // name keeps OK disabled here too.
             if (textBox1.Text == "")
                 button2.Enabled = false;
         }
@@ -388,9 +386,18 @@ namespace TransportParam_2_0
                         {
                             
                             // The delete precedes the write. The confirmation above tells the user
-                            // that the route's old data is lost.
+                            // that the route's old data is lost. Should the write fail, the old
+                            // route, which the list still shows, is written back.
                             Program.rM.DelRouteFromReg(textBox1.Text,mf);
-                            Program.rM.WriteRouteToRegistry(textBox1.Text, newRoute, true, mf);
+                            try
+                            {
+                                Program.rM.WriteRouteToRegistry(textBox1.Text, newRoute, true, mf);
+                            }
+                            catch
+                            {
+                                Program.rM.WriteRouteToRegistry(textBox1.Text, Program.PCRouteCollection[position], true, mf);
+                                throw;
+                            }
 
                         }
                         
@@ -678,11 +685,11 @@ namespace TransportParam_2_0
         private void RouteTypeText_TextChanged(object sender, EventArgs e)
         {
             bool resolved = false;
-            // OK depends only on the type text here; the name is checked in its own handler.
+            // An empty type disables OK; otherwise the name decides, through its own handler.
             if (RouteTypeText.Text.Equals(""))
                 button2.Enabled = false;
             else
-                button2.Enabled = true;
+                textBox1_TextChanged(textBox1, e);
             try
             {
                 // Matches the number before the first space, e.g. "2054" selects "2054 - ...". An

@@ -169,6 +169,7 @@ public class MfRouteTests
             Ui.Menu(form, "toolStripMenuItem2", f =>
             {
                 Ui.Get<TextBox>(f, "textBox1").Text = "1ABC";
+                Ui.Get<TextBox>(f, "RouteTypeText").Text = "77";
                 refused = !Ui.Get<Button>(f, "button2").Enabled;
                 return Ui.SetRoute("NEW5", "5")(f);
             });
