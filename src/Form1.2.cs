@@ -57,6 +57,15 @@ namespace TransportParam_2_0
                 if (Program.RouteType == 2 && Program.UseMF == false && Program.buffer is PCUndefTP && ((PCUndefTP)Program.buffer).UndeclaredParams != null && ((PCUndefTP)Program.buffer).UndeclaredParams.ContainsKey("IsConnectionRoute"))
                     ((PCUndefTP)Program.buffer).UndeclaredParams.Remove("IsConnectionRoute");
 
+                // The paste is refused when nothing was copied, when no route matches the selection
+                // (a remote type 3 route, say), or when either route's type cannot be found
+                // (GetRouteType returns -1). This runs before the selected route is read below.
+                if (Program.buffer == null || SelectedRoute == null || GetRouteType(SelectedRoute) == -1 || GetRouteType(Program.buffer) == -1)
+                {
+                    MessageBox.Show("Скопированная информация не подходит для вставки!");
+                    return;
+                }
+
                 int id = Program.PCRouteCollection.IndexOf(SelectedRoute);
                 string routename;
                 // Name may hold a full registry path; only the part after the last backslash is
@@ -67,13 +76,6 @@ namespace TransportParam_2_0
                 }
                 else
                     routename = SelectedRoute.GetType().GetProperty("Name").GetValue(SelectedRoute, null).ToString();
-                // The paste is refused when nothing was copied or when either route's type cannot
-                // be found (GetRouteType returns -1).
-                if (Program.buffer == null || GetRouteType(SelectedRoute) == -1 || GetRouteType(Program.buffer) == -1)
-                {
-                    MessageBox.Show("Скопированная информация не подходит для вставки!");
-                    return;
-                }
                 // Pasting is only allowed between routes of the same type. The reflection copy
                 // below depends on this, because it assumes the buffer has a property for every
                 // property of the target.
@@ -143,9 +145,10 @@ namespace TransportParam_2_0
         private void SaveRoute(bool mf)
         {
             bool isConnectRoute = false;
+            bool saved = false;
+            Object myroute = null;
             try
             {
-                Object myroute;                
                  // In mainframe mode routes are matched by name only; locally both name and type
                  // must match, because local names may repeat across types.
                  if (mf == true)
@@ -207,6 +210,7 @@ namespace TransportParam_2_0
                         Program.rM.WriteRouteToRegistry(Program.RouteName, myroute, false, Program.UseMF);
                     else
                         Program.RemM.SendToMF(myroute, myroute.GetType().GetProperty("Name").GetValue(myroute, null).ToString(), true, Program.RemM.GetConnectionSettings(tabControl1.SelectedTab.AccessibleDescription));
+                    saved = true;
                     changed = false;
                     ShowData(mf);
                     if (Program.UseMF)
@@ -219,20 +223,14 @@ namespace TransportParam_2_0
                         button_SaveRouteSettings.Enabled = false;
                         ApplicationLogRecord.SendLog(0, 2, "Изменен маршрут с именем " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                     }
-                    // The connection route is only re-established after the save and the log entry
-                    // have succeeded.
-                    if (isConnectRoute == true)
-                    {
-                        SetConnectionRoute(myroute);
-                        isConnectRoute = false;
-                    }
                 }
             }
             catch (Exception ex)
             {
-                // A NullReferenceException is treated as a completed save: the change is logged
-                // and the dirty flags are cleared without any error message.
-                if (ex is NullReferenceException)
+                // A NullReferenceException after the route was written is treated as a completed
+                // save: the change is logged and the dirty flags are cleared without any error
+                // message. Before the write it is reported like any other failure below.
+                if (ex is NullReferenceException && saved)
                 {
                     if (Program.UseMF)
                         ApplicationLogRecord.SendLog(0, 2, "Изменен маршрут с именем " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
@@ -255,7 +253,7 @@ namespace TransportParam_2_0
                     ApplicationLogRecord.SendLog(1, 0xe852000a, "Нет прав на ветку пути маршрута " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                     return;
                 }
-                else if(!(ex is ArgumentException))
+                else
                 {
                     ApplicationLogRecord.ShowErrorMessage(1, 0xe852000b, "Ошибка сохранения параметров маршрута", "Введенные значения некорректны, их не удалось сохранить");
                     if (!Program.UseMF)
@@ -263,6 +261,13 @@ namespace TransportParam_2_0
                     else
                         ApplicationLogRecord.SendLog(1, 0xe852000b, "Ошибка сохранения параметров маршрута. Не удалось изменить параметры для маршрута " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
                 }
+            }
+            finally
+            {
+                // The connection route detached above is attached again after the save, and also
+                // when the input is refused or the save fails, so the connection is not left broken.
+                if (isConnectRoute == true)
+                    SetConnectionRoute(myroute);
             }
         }
 
@@ -319,7 +324,7 @@ namespace TransportParam_2_0
                         GetValueFromTextBox(paramlist, this.Recfm1, "recfm", false, names);
                         // An empty field leaves the parameter out, so the route keeps its current
                         // value. Values above 32000 are rejected, and so is any number too large
-                        // for Int32 (OverflowException).
+                        // for Int32 (OverflowException) or any text that is not a number.
                         if (!this.lrecl1.Text.Equals(""))
                         {
                             try
@@ -335,6 +340,11 @@ namespace TransportParam_2_0
                             catch (OverflowException)
                             {
                                 MessageBox.Show("Lrecl должен быть меньше 32000!");
+                                return 1;
+                            }
+                            catch (FormatException)
+                            {
+                                MessageBox.Show("Введено некорректное значение параметра lrecl! Это должно быть число, а не строка!");
                                 return 1;
                             }
                         }
@@ -353,6 +363,11 @@ namespace TransportParam_2_0
                             catch (OverflowException)
                             {
                                 MessageBox.Show("Blksize должен быть меньше 32000!");
+                                return 1;
+                            }
+                            catch (FormatException)
+                            {
+                                MessageBox.Show("Введено некорректное значение параметра Blksize! Это должно быть число, а не строка!");
                                 return 1;
                             }
                         }                            
@@ -415,6 +430,11 @@ namespace TransportParam_2_0
                                 MessageBox.Show("Lrecl должен быть меньше 65535!");
                                 return 1;
                             }
+                            catch (FormatException)
+                            {
+                                MessageBox.Show("Введено некорректное значение параметра Lrecl! Это должно быть число, а не строка!");
+                                return 1;
+                            }
                         }
                         if (!this.Blksize5.Text.Equals(""))
                         {
@@ -431,6 +451,11 @@ namespace TransportParam_2_0
                             catch (OverflowException)
                             {
                                 MessageBox.Show("Blksize должен быть меньше 65535!");
+                                return 1;
+                            }
+                            catch (FormatException)
+                            {
+                                MessageBox.Show("Введено некорректное значение параметра Blksize! Это должно быть число, а не строка!");
                                 return 1;
                             }
                         }

@@ -531,10 +531,10 @@ namespace TransportParam_2_0
                     }
                     else if (result == DialogResult.Cancel)
                     {
-                        // Cancel keeps the form open; the connection teardown and exit log below
-                        // still run.
+                        // Cancel keeps the form open, so the connection stays and no exit is
+                        // logged.
                         e.Cancel = true;
-                        
+                        return;
                     }
                 }
                 else
@@ -547,6 +547,7 @@ namespace TransportParam_2_0
                     else if (result == DialogResult.Cancel)
                     {
                         e.Cancel = true;
+                        return;
                     }
                 }
                 
@@ -737,9 +738,8 @@ namespace TransportParam_2_0
                 if (GetRouteType(route) == 2)
                 {
                     string routename = ((PCUndefTP)route).Name.Substring(((PCUndefTP)route).Name.LastIndexOf("\\") +1);
-                    // Always false here, so the 32-bit registry view is queried, unlike
-                    // SetConnectionRoute which asks Is64bitSystem.
-                    bool is64bitos = false;
+                    // The registry view is chosen as in SetConnectionRoute.
+                    bool is64bitos = RegistryManager.Is64bitSystem();
                     // Connect and disconnect items show only for type 2 routes whose name starts
                     // with "Remote_RouteTable"; any other route leaves both hidden.
                     if (routename.StartsWith("Remote_RouteTable", StringComparison.OrdinalIgnoreCase))

@@ -768,7 +768,8 @@ namespace TransportParam_2_0
 
                 try
                 {
-                    path = r.GetType().GetProperty("Path").GetValue(r, null).ToString();
+                    // A route with no Path is shown like one with an empty Path.
+                    path = Convert.ToString(r.GetType().GetProperty("Path").GetValue(r, null));
                     if (!path.Equals(""))
                     {
                         // "node\name" splits into node "node" and name "name"; a path with no

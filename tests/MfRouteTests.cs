@@ -57,7 +57,13 @@ public class MfRouteTests
             Assert.Equal("Maршруты ЦВК", form.tabControl1.TabPages[2].Text);
             Assert.Equal(1, Ui.Value("remote_routetable", "IsConnectionRoute"));
             Assert.Equal(Color.PaleGreen, form.dataGridView1.Rows[1].Cells[0].Style.BackColor);
-            Ui.Select(form, "local");
+            // a refused save of the connection route connects it again
+            Ui.Get<TextBox>(form, "WaitInterval2").Text = "99999999999";
+            Ui.Click(form, "button_SaveRouteSettings", Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
+            Assert.Contains(Ui.Seen, m => m.Contains("слишком большое значение для параметра WaitInterval"));
+            Assert.Equal(3, form.tabControl1.TabPages.Count);
+            Assert.Equal(1, Ui.Value("remote_routetable", "IsConnectionRoute"));
+            Ui.Select(form, "local", Ui.Press(DialogResult.No));
             Assert.False(Ui.Menu(form, "ToolStripMenuItem7"));
         }
     }
@@ -190,6 +196,7 @@ public class MfRouteTests
             Send(new PCUndefTP("SRC", "src/path", 1));
             Send(new PCUndefTP("DST", "dst/path", 0));
             Send(new PCDirTP("DIR1", "in/dir", 1, 15));
+            Send(new PCRegTP("R3", "node\\value", 1, ""));
             OpenTab(form);
 
             Ui.Select(form, "DIR1");
@@ -212,6 +219,10 @@ public class MfRouteTests
             Ui.Menu(form, "toolStripMenuItem1", Ui.Press(DialogResult.Yes));
             Assert.False(File.Exists(Path.Combine(store, "TBROUTER", "DST")));
             Assert.DoesNotContain("DST:0", Remote(form));
+
+            Ui.Select(form, "R3");
+            Ui.Menu(form, "toolStripMenuItem5", Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
+            Assert.Contains(Ui.Seen, m => m.Contains("Скопированная информация не подходит для вставки!"));
         }
     }
 
@@ -227,7 +238,11 @@ public class MfRouteTests
 
         Assert.True(Ui.Menu(form, "ToolStripMenuItem7"));
         ConnectionSettings second = Program.RemM.connection;
-        Ui.Do(() => form.Close());
+        Ui.Get<TextBox>(form, "QueueManager2").Text = "QM2";
+        Ui.Do(() => form.Close(), Ui.Press(DialogResult.Cancel));
+        Assert.True(form.Visible);
+        Assert.True(second.HasConnection);
+        Ui.Do(() => form.Close(), Ui.Press(DialogResult.No));
         Assert.True(RemoteManager.CancelStreamOptimization(second.refPath, (uint)Marshal.ReadInt32(second.RemoteConnect), 0) < 0);
     }
 

@@ -238,6 +238,7 @@ public class PcRouteJobTests
         Ui.Get<TextBox>(form, "Path0").Text = "C:\\closed";
         Ui.Do(() => form.Close(), Ui.Press(DialogResult.Cancel));
         Assert.True(form.Visible);
+        Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("завершен выходом пользователя"));
         Ui.Do(() => form.Close(), Ui.Press(DialogResult.Yes));
         Assert.False(form.Visible);
         Assert.Equal("C:\\closed", Ui.Value("alpha", "Path"));

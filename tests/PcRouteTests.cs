@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using TransportParam_2_0;
 using Xunit;
 
@@ -65,6 +66,11 @@ public class PcRouteTests
             Ui.Click(form, "button_SaveRouteSettings", Ui.Press(DialogResult.OK));
             Assert.Contains(Ui.Seen, m => m.Contains("Введено некорректное значение параметра WaitInterval"));
             Assert.Equal("C:\\in", Ui.Value("beta", "Path"));
+            // the route was removed by another program
+            Ui.Get<TextBox>(form, "WaitInterval4").Text = "15";
+            Registry.LocalMachine.DeleteSubKeyTree(RegistryManager.RouterPath + "\\Beta");
+            Ui.Click(form, "button_SaveRouteSettings", Ui.Press(DialogResult.OK));
+            Assert.Contains(Ui.Seen, m => m.Contains("Введенные значения некорректны, их не удалось сохранить"));
         }
     }
 
