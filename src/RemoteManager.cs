@@ -123,9 +123,7 @@ namespace TransportParam_2_0
         {
             List<string> routenames = new List<string>();
             IntPtr deviderpath = IntPtr.Zero;
-            string s = "";
             // Set_SubPath gives the path in a buffer of its own.
-            connection.refRespath = IntPtr.Zero;
             int res = Set_SubPath(connection.refPath, connection.refSubpath, out connection.refRespath, 0);
             if (res < 0)
             {
@@ -400,9 +398,8 @@ namespace TransportParam_2_0
         {
             string subpath = "DD:TBROUTER(" + name + ")";
             IntPtr newsubpath = Marshal.StringToCoTaskMemAnsi(subpath);
-            string s = "";
             // Set_SubPath gives the new path in a buffer of its own.
-            IntPtr newpath = IntPtr.Zero;
+            IntPtr newpath;
             int status = Set_SubPath(connection.refPath, newsubpath, out newpath, 2);
             Marshal.FreeCoTaskMem(newsubpath);
             if (status < 0)
