@@ -2396,7 +2396,7 @@ namespace TransportParam_2_0
             this.RAuth.CheckedChanged += new System.EventHandler(this.RAuth_CheckedChanged);
             this.RCrypt.CheckedChanged += new System.EventHandler(this.RCrypt_CheckedChanged);
             this.RZip.CheckedChanged += new System.EventHandler(this.RouterChanged);
-            this.SaveRouter.Click += new System.EventHandler(this.button1_Click);
+            this.SaveRouter.Click += new System.EventHandler(this.SaveRouter_Click);
             this.textBox_RouteDescription.TextChanged += new System.EventHandler(this.ValueChanged);
             this.button_SaveRouteSettings.Click += new System.EventHandler(this.button_SaveRouteSettings_Click);
             this.regButton.Click += new System.EventHandler(this.regButton_Click);
@@ -2420,7 +2420,7 @@ namespace TransportParam_2_0
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             this.ToolStripMenuItem7.Click += new System.EventHandler(this.ToolStripMenuItem7_Click);
             this.toolStripMenuItem8.Click += new System.EventHandler(this.toolStripMenuItem8_Click);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.Route999.ResumeLayout(false);
             this.Route999.PerformLayout();
             this.Route2097.ResumeLayout(false);

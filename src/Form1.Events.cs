@@ -108,7 +108,7 @@ namespace TransportParam_2_0
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void SaveRouter_Click(object sender, EventArgs e)
         {
             SaveRouterValues();
         }
@@ -401,7 +401,7 @@ namespace TransportParam_2_0
                     }
                     else
                     {
-                        SetForm(AcsessMode);
+                        SetForm(AccessMode);
 
                         SetRouteGroups();
                         Program.UseMF = false;
@@ -428,7 +428,7 @@ namespace TransportParam_2_0
             {
                 // Without write access every control on the router tab is disabled before its data
                 // is loaded.
-                if (!AcsessMode)
+                if (!AccessMode)
                 {
                     foreach (Control c in tabControl1.TabPages[1].Controls)
                     {
@@ -474,7 +474,7 @@ namespace TransportParam_2_0
                         }
                     }
                 }
-                SetForm(AcsessMode);
+                SetForm(AccessMode);
                 SetRouteGroups();
                 // UseMF must be true before SetMFTabControl so SetDataGrid and the save buttons
                 // target the MF grid and button13.
@@ -515,7 +515,7 @@ namespace TransportParam_2_0
             button13.Enabled = true;
         }
 
-        private void Form1_FormClosed(object sender, FormClosingEventArgs e)
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (changed)
             {

@@ -14,14 +14,14 @@ namespace TransportParam_2_0
         /// <summary>
         /// Режим доступа: true - изменение, false - просмотр
         /// </summary>
-        private bool AcsessMode;
+        private bool AccessMode;
 
-        /// <param name="acsessMode">true - обычный режим, false - режим просмотра</param>
-        public Form1(bool acsessMode)
+        /// <param name="accessMode">true - обычный режим, false - режим просмотра</param>
+        public Form1(bool accessMode)
         {
             InitializeComponent();
-            this.AcsessMode = acsessMode;
-            SetForm(acsessMode);
+            this.AccessMode = accessMode;
+            SetForm(accessMode);
             SetRouteGroups();
             Program.UseMF = false;
             tabControl1.SelectedIndex = 0;
@@ -39,17 +39,17 @@ namespace TransportParam_2_0
         /// <summary>
         /// Настраивает форму по режиму доступа: в режиме просмотра панели недоступны, а команды изменения выключены
         /// </summary>
-        private void SetForm(bool acsessMode)
+        private void SetForm(bool accessMode)
         {
             foreach (Panel p in RoutePanels())
-                p.Enabled = acsessMode;
-            textBox_RouteDescription.ReadOnly = !acsessMode;
-            toolStripMenuItem1.Enabled = acsessMode;
-            toolStripMenuItem2.Enabled = acsessMode;
-            toolStripMenuItem3.Enabled = acsessMode;
-            toolStripMenuItem5.Enabled = acsessMode;
-            toolStripMenuItem6.Enabled = acsessMode;
-            toolStripMenuItem9.Enabled = acsessMode;
+                p.Enabled = accessMode;
+            textBox_RouteDescription.ReadOnly = !accessMode;
+            toolStripMenuItem1.Enabled = accessMode;
+            toolStripMenuItem2.Enabled = accessMode;
+            toolStripMenuItem3.Enabled = accessMode;
+            toolStripMenuItem5.Enabled = accessMode;
+            toolStripMenuItem6.Enabled = accessMode;
+            toolStripMenuItem9.Enabled = accessMode;
             // Вставка появляется только после копирования
             toolStripMenuItem5.Visible = false;
             button_SaveRouteSettings.Enabled = false;
@@ -99,7 +99,7 @@ namespace TransportParam_2_0
             dataGridView2.Rows.Clear();
             Program.PCRouteCollection.Clear();
             ConnectionSettings connection = Program.RemM.GetConnectionSettings(page.AccessibleDescription);
-            List<string> names = Program.RemM.ExtrtactMFRoutes(connection);
+            List<string> names = Program.RemM.ExtractMFRoutes(connection);
             if (names == null)
                 return;
             foreach (string name in names)

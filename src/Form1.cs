@@ -168,98 +168,98 @@ namespace TransportParam_2_0
                     case 0://HDDUN
                         this.SetRouteGroups();
                         this.SetRoute0(r);
-                        this.SetPanel(this.Route0, this.AcsessMode);
+                        this.SetPanel(this.Route0, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route0, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 1://HDD
                         this.SetRouteGroups();
                         this.SetRoute1(r);
-                        this.SetPanel(this.Route1, this.AcsessMode);
+                        this.SetPanel(this.Route1, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route1, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 2://MQ
                         this.SetRouteGroups();
                         this.SetRoute2(r);
-                        this.SetPanel(this.Route2, this.AcsessMode);
+                        this.SetPanel(this.Route2, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route2, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 3://MVS
                         this.SetRouteGroups();
                         this.SetRoute3(r);
-                        this.SetPanel(this.Route3, this.AcsessMode);
+                        this.SetPanel(this.Route3, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route3, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 4://PSW PC
                         this.SetRouteGroups();
                         this.SetRoute4(r);
-                        this.SetPanel(this.Route4, this.AcsessMode);
+                        this.SetPanel(this.Route4, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route4, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 5://DASK
                         this.SetRouteGroups();
                         this.SetRoute5(r);
-                        this.SetPanel(this.Route5, this.AcsessMode);
+                        this.SetPanel(this.Route5, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route5, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 2053://Event Log
                         this.SetRouteGroups();
                         this.SetRoute2053(r);
-                        this.SetPanel(this.Route2053, this.AcsessMode);
+                        this.SetPanel(this.Route2053, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route2053, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 2054://File operations
                         this.SetRouteGroups();
                         this.SetRoute2054(r,mf);
-                        this.SetPanel(this.Route2054, this.AcsessMode);
+                        this.SetPanel(this.Route2054, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route2054, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 2055://Crypt and Signature
                         this.SetRouteGroups();
                         this.SetRoute2055(r);
-                        this.SetPanel(this.Route2055, this.AcsessMode);
+                        this.SetPanel(this.Route2055, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route2055, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 2058://XML-FMDT
                         this.SetRouteGroups();
                         this.SetRoute2058(r);
-                        this.SetPanel(this.Route2058, this.AcsessMode);
+                        this.SetPanel(this.Route2058, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route2058, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 16://MDT
                         this.SetRouteGroups();
                         this.SetRoute16(r);
-                        this.SetPanel(this.Route16, this.AcsessMode);
+                        this.SetPanel(this.Route16, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route16, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 2064://DSRW
                         this.SetRouteGroups();
                         this.SetRoute2064(r);
-                        this.SetPanel(this.Route2064, this.AcsessMode);
+                        this.SetPanel(this.Route2064, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route2064, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     case 2097://DSRR
                         this.SetRouteGroups();
                         this.SetRoute2097(r);
-                        this.SetPanel(this.Route2097, this.AcsessMode);
+                        this.SetPanel(this.Route2097, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route2097, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
                     default://PCModule
                         this.SetRouteGroups();
                         this.SetRoute999(r);
-                        this.SetPanel(this.Route999, this.AcsessMode);
+                        this.SetPanel(this.Route999, this.AccessMode);
                         if (mf == false)
                             this.toolTip1.SetToolTip(Route999, Program.rM.GetAdditionalParams(r, dgv.SelectedRows[0].Cells[0].Value.ToString()));
                         break;
@@ -300,10 +300,10 @@ namespace TransportParam_2_0
 
         /// <summary>
         /// Moves groupBox1 onto the selected tab in remote mode, or onto the first tab otherwise,
-        /// and hosts panel p inside it. When acsessMode is false every control in the panel is
+        /// and hosts panel p inside it. When accessMode is false every control in the panel is
         /// disabled.
         /// </summary>
-        private void SetPanel(Panel p, Boolean acsessMode)
+        private void SetPanel(Panel p, Boolean accessMode)
         {
             //Устанавливаем панель параметров
             if (Program.UseMF == true)
@@ -325,7 +325,7 @@ namespace TransportParam_2_0
             p.Left = 5;
             p.Show();
             p.Visible = true;
-            if(acsessMode==false)
+            if(accessMode==false)
                 foreach(Control C in p.Controls)
                     C.Enabled=false;
         }

@@ -15,7 +15,7 @@ namespace TransportParam_2_0
     class RemoteManager
     {
         /// <summary>
-        /// Filled only by ExtrtactMFRoutes. GetListOfRoutes returns a copy of it as an array.
+        /// Filled only by ExtractMFRoutes. GetListOfRoutes returns a copy of it as an array.
         /// </summary>
         public List<string> MFRouteNames = new List<string>();
         public ConnectionSettings connection;
@@ -119,7 +119,7 @@ namespace TransportParam_2_0
         /// Fetches the list of route names. It returns null if the second-level path or the receive
         /// fails, or if the first name is not purely alphanumeric.
         /// </summary>
-        public List<string> ExtrtactMFRoutes(ConnectionSettings connection)
+        public List<string> ExtractMFRoutes(ConnectionSettings connection)
         {
             List<string> routenames = new List<string>();
             IntPtr deviderpath = IntPtr.Zero;
