@@ -122,7 +122,7 @@ namespace TransportParam_2_0
         public List<string> ExtractMFRoutes(ConnectionSettings connection)
         {
             List<string> routenames = new List<string>();
-            IntPtr deviderpath = IntPtr.Zero;
+            IntPtr buffer = IntPtr.Zero;
             // Set_SubPath gives the path in a buffer of its own.
             int res = Set_SubPath(connection.refPath, connection.refSubpath, out connection.refRespath, 0);
             if (res < 0)
@@ -131,9 +131,9 @@ namespace TransportParam_2_0
                 ApplicationLogRecord.SendLog(Program.LogLevels.Error, 0xE8520201, "Не удалось установить маршрут второго уровня: ошибка " + Convert.ToString(res, 16));
                 return null;
             }
-            // On success, deviderpath points to the received buffer and res is treated as its
+            // On success, buffer points to the received names and res is treated as its
             // length in bytes.
-            res = Receive(connection.refRespath, out deviderpath, 0x80000000);
+            res = Receive(connection.refRespath, out buffer, 0x80000000);
             if (res < 0)
             {
                 ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520202, "Ошибка получения данных с ЦВК", "Не удалось получить список маршрутов: ошибка " + Convert.ToString(res, 16));
@@ -141,18 +141,18 @@ namespace TransportParam_2_0
                 return null;
             }
 
-            byte val = Marshal.ReadByte((IntPtr)deviderpath);
-            string t = Marshal.PtrToStringAnsi((IntPtr)deviderpath);
+            byte val = Marshal.ReadByte((IntPtr)buffer);
+            string t = Marshal.PtrToStringAnsi((IntPtr)buffer);
             // Only the first zero-terminated name is checked. An empty first name also fails the
             // pattern and yields null.
             if (!Regex.IsMatch(t, @"^[a-zA-Z0-9]+$", RegexOptions.IgnoreCase))
             {
-                BasicDelBuf(deviderpath);
+                BasicDelBuf(buffer);
                 return null;
             }
             int i = 0;
             int j = -1;
-            IntPtr tmppointer = deviderpath;
+            IntPtr tmppointer = buffer;
             List<byte> buff = new List<byte>();
             // Splits the buffer into names at each zero byte and decodes them as ASCII. For
             // example, the bytes "AB\0CD\0" with res = 6 give ["AB", "CD"]. Bytes after the last
@@ -160,7 +160,7 @@ namespace TransportParam_2_0
             do
             {
                 j++;
-                buff.Add(Marshal.ReadByte((IntPtr)deviderpath, i));
+                buff.Add(Marshal.ReadByte((IntPtr)buffer, i));
                 if (buff[j] == 0x00)
                 {
                     buff.RemoveAt(j);
@@ -170,7 +170,7 @@ namespace TransportParam_2_0
                 }
                 i++;
             } while (i != res);
-            BasicDelBuf(deviderpath);
+            BasicDelBuf(buffer);
             // Cached so GetListOfRoutes can return it without another round trip.
             MFRouteNames = routenames;
             return routenames;
@@ -182,7 +182,7 @@ namespace TransportParam_2_0
         public object GetMFRoute(string name, ConnectionSettings connection)
         {
             IntPtr ref_newpath = IntPtr.Zero;
-            IntPtr bufflength = IntPtr.Zero;
+            IntPtr record = IntPtr.Zero;
             int status = Get_Qualify_Set(name, out ref_newpath, connection);
             if (status < 0)
             {
@@ -190,7 +190,7 @@ namespace TransportParam_2_0
                 ApplicationLogRecord.SendLog(Program.LogLevels.Error, 0xE8520203, "Не удалось составить путь и карту доступа: ошибка " + Convert.ToString(status, 16));
                 return null;
             }
-            status = Receive(ref_newpath, out bufflength, 0);
+            status = Receive(ref_newpath, out record, 0);
             if (status < 0)
             {
                 ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520204, "Ошибка получения данных", "Не удалось получить параметры маршрута: ошибка " + Convert.ToString(status, 16));
@@ -203,7 +203,7 @@ namespace TransportParam_2_0
                 return new PCUndefTP("EMPTY");
             // The common MFRoute header is read first, only to find the type. The full record is
             // then re-read from the same buffer in the switch.
-            object parameters = Marshal.PtrToStructure((IntPtr)bufflength, typeof(MFRoute));
+            object parameters = Marshal.PtrToStructure((IntPtr)record, typeof(MFRoute));
             // Numeric fields arrive big-endian, so TrType must be byte-reversed before it is
             // compared.
             int type = GetInteger(((MFRoute)parameters).TrType);
@@ -214,7 +214,7 @@ namespace TransportParam_2_0
              {
                   // Recoding starts just past the MFRoute header, so the big-endian numeric header
                   // bytes are never passed through the table.
-                  status = PathConvert(bufflength + Marshal.SizeOf(typeof(MFRoute)), Table1025to1251); 
+                  status = PathConvert(record + Marshal.SizeOf(typeof(MFRoute)), Table1025to1251); 
                     // A status of "e80300f0" in hex is let through as if the call had succeeded.
                     // Any other negative status aborts the read.
                     if (status < 0 && !Convert.ToString(status, 16).Equals("e80300f0"))
@@ -228,88 +228,88 @@ namespace TransportParam_2_0
             switch (type)
             {
                 case 0x00:
-                    UndefTransParamMF undef = (UndefTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(UndefTransParamMF));
+                    UndefTransParamMF undef = (UndefTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(UndefTransParamMF));
                     PCUndefTP u = new PCUndefTP(name, new string(undef.path), GetInteger(undef.GeneralInfo.RemCll));
                     Program.RouteType = type;
                     return u;
                 case 0x01:
-                    CommTransParamMF comm = (CommTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(CommTransParamMF));
+                    CommTransParamMF comm = (CommTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(CommTransParamMF));
                     PCCommTP c = new PCCommTP(name, new string(comm.subpath), GetInteger(comm.GeneralInfo.RemCll), new string (comm.recfm), GetTables(comm.lrecl), GetTables(comm.blksize), new string(comm.addparams));
                     Program.RouteType = type;
                     return c;
                 case 0x02:
-                    MQTransParamMF mq = (MQTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(MQTransParamMF));
+                    MQTransParamMF mq = (MQTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(MQTransParamMF));
                     PCMQTransParam mqtp = new PCMQTransParam(name, new string(mq.SubPath), GetInteger(mq.GeneralInfo.RemCll), mq.MQS_Type, new string(mq.QMName), new string(mq.PQName), new string(mq.GQName), new string(mq.Format),
                         GetTables(mq.LocalCodeTable), GetTables(mq.RemoteCodeTable), GetInteger(mq.WaitInterval), BitConverter.GetBytes(GetInteger(mq.TransportType)), new string(mq.ConnName), new string(mq.Channel));
                     Program.RouteType = type;
                     return mqtp;
                 case 0x03:
-                    undef = (UndefTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(UndefTransParamMF));
+                    undef = (UndefTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(UndefTransParamMF));
                     PCUndefTP undp = new PCUndefTP(name, new string(undef.path), GetInteger(undef.GeneralInfo.RemCll));
                     Program.RouteType = type;
                     return undp;
                 case 0x04:
-                    DirTransParamMF dir = (DirTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(DirTransParamMF));
+                    DirTransParamMF dir = (DirTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(DirTransParamMF));
                     PCDirTP dp = new PCDirTP(name, new string(dir.Path), GetInteger(dir.GeneralInfo.RemCll), GetInteger(dir.WaitInterval));
                     Program.RouteType = type;
                     return dp;
                 case 0x05:
-                    DatasetTransParamMF dtp = (DatasetTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(DatasetTransParamMF));
+                    DatasetTransParamMF dtp = (DatasetTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(DatasetTransParamMF));
                     MFDatasetTP mfdtp = new MFDatasetTP(name, "", GetInteger(dtp.GeneralInfo.RemCll), new string(dtp.recfm), (int)GetTables(dtp.lrecl), (int)GetTables(dtp.blksize), new string(dtp.volser), dtp.alcunit, GetInteger(dtp.primaryUnitCount), GetInteger(dtp.secondaryUnitCount), new string(dtp.addparams),
                         new string (dtp.datasetName));
                     Program.RouteType = type;
                     return mfdtp;
                 case 0x806:
-                    SignTransParamMF sign = (SignTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(SignTransParamMF));
+                    SignTransParamMF sign = (SignTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(SignTransParamMF));
                     // Each text field is copied to native memory, recoded in place to 1251, and
                     // read back into the struct. The PC object below is built from these updated
                     // arrays, so the recode steps must stay before it.
-                    IntPtr arch = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveIn));
-                    PathConvert(arch, Table1025to1251);
-                    sign.ArchiveIn = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveOut));
-                    PathConvert(arch, Table1025to1251);
-                    sign.ArchiveOut = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.Trash));
-                    PathConvert(arch, Table1025to1251);
-                    sign.Trash = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.SubPath));
-                    PathConvert(arch, Table1025to1251);
-                    sign.SubPath = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(sign.DllName));
-                    PathConvert(arch, Table1025to1251);
-                    sign.DllName = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
+                    IntPtr text = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveIn));
+                    PathConvert(text, Table1025to1251);
+                    sign.ArchiveIn = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    text = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveOut));
+                    PathConvert(text, Table1025to1251);
+                    sign.ArchiveOut = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    text = Marshal.StringToCoTaskMemAnsi(new string(sign.Trash));
+                    PathConvert(text, Table1025to1251);
+                    sign.Trash = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    text = Marshal.StringToCoTaskMemAnsi(new string(sign.SubPath));
+                    PathConvert(text, Table1025to1251);
+                    sign.SubPath = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    text = Marshal.StringToCoTaskMemAnsi(new string(sign.DllName));
+                    PathConvert(text, Table1025to1251);
+                    sign.DllName = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
                     // Only the high byte of KeyUnitType is passed on.
                     PCSignTP spc = new PCSignTP(name, new string(sign.SubPath), GetInteger(sign.GeneralInfo.RemCll), new string(sign.DllName), sign.KeyUnitType >> 8, (short)0, "",
                         GetInteger(sign.Options), new string(sign.ArchiveIn), new string(sign.ArchiveOut), new string(sign.Trash));
                     Program.RouteType = type;
                     return spc;
                 case 0x80A:
-                    ExternTransParamMF eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(ExternTransParamMF));
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
-                    PathConvert(arch, Table1025to1251);
-                    eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
+                    ExternTransParamMF eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(ExternTransParamMF));
+                    text = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
+                    PathConvert(text, Table1025to1251);
+                    eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
                     PCAuthTP eat = new PCAuthTP(name, new string(eFormMF.path), GetInteger(eFormMF.GeneralInfo.RemCll), new string (eFormMF.dllname));
                     Program.RouteType = type;
                     return eat;
                 case 0x10:
-                    SaveTransParamMF save = (SaveTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(SaveTransParamMF));
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(save.dllname));
-                    PathConvert(arch, Table1025to1251);
-                    save.dllname = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
-                    // bufflength is reused here as a string pointer. The record buffer is no
+                    SaveTransParamMF save = (SaveTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(SaveTransParamMF));
+                    text = Marshal.StringToCoTaskMemAnsi(new string(save.dllname));
+                    PathConvert(text, Table1025to1251);
+                    save.dllname = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    // record is reused here as a string pointer. The record buffer is no
                     // longer read after the earlier PtrToStructure.
-                    bufflength = Marshal.StringToCoTaskMemAnsi(new string(save.path));
-                    PathConvert(bufflength, Table1025to1251);
-                    save.path = Marshal.PtrToStringAnsi((IntPtr)bufflength).ToCharArray();
+                    record = Marshal.StringToCoTaskMemAnsi(new string(save.path));
+                    PathConvert(record, Table1025to1251);
+                    save.path = Marshal.PtrToStringAnsi((IntPtr)record).ToCharArray();
                     PCExternTP epc = new PCExternTP(name, new string(save.path), GetInteger(save.GeneralInfo.RemCll), new string(save.dllname));
                     Program.RouteType = type;
                     return epc;
                 case 0x810:
-                    KeyDBTransParamMF kd = (KeyDBTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(KeyDBTransParamMF));
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(kd.dllName));
-                    PathConvert(arch, Table1025to1251);
-                    kd.dllName = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
+                    KeyDBTransParamMF kd = (KeyDBTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(KeyDBTransParamMF));
+                    text = Marshal.StringToCoTaskMemAnsi(new string(kd.dllName));
+                    PathConvert(text, Table1025to1251);
+                    kd.dllName = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
                     IntPtr scheme = Marshal.StringToCoTaskMemAnsi(new string(kd.schemaName));
                     PathConvert(scheme, Table1025to1251);
                     kd.schemaName = Marshal.PtrToStringAnsi((IntPtr)scheme).ToCharArray();
@@ -323,10 +323,10 @@ namespace TransportParam_2_0
                     Program.RouteType = type;
                     return mp;
                 case 0x831:
-                    KeyRemoteDBTransParamMF krd = (KeyRemoteDBTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(KeyRemoteDBTransParamMF));
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(krd.dllName));
-                    PathConvert(arch, Table1025to1251);
-                    krd.dllName = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
+                    KeyRemoteDBTransParamMF krd = (KeyRemoteDBTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(KeyRemoteDBTransParamMF));
+                    text = Marshal.StringToCoTaskMemAnsi(new string(krd.dllName));
+                    PathConvert(text, Table1025to1251);
+                    krd.dllName = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
                     subsys = Marshal.StringToCoTaskMemAnsi(new string(krd.subsysName));
                     PathConvert(subsys, Table1025to1251);
                     krd.subsysName = Marshal.PtrToStringAnsi((IntPtr)subsys).ToCharArray();
@@ -343,10 +343,10 @@ namespace TransportParam_2_0
                     Program.RouteType = type;
                     return mrp;
                 default:
-                    eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)bufflength, typeof(ExternTransParamMF));
-                    arch = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
-                    PathConvert(arch, Table1025to1251);
-                    eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)arch).ToCharArray();
+                    eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(ExternTransParamMF));
+                    text = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
+                    PathConvert(text, Table1025to1251);
+                    eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
                     PCUnknownTP epn = new PCUnknownTP(name, new string(eFormMF.path), GetInteger(eFormMF.GeneralInfo.RemCll), new string(eFormMF.dllname), GetInteger(eFormMF.GeneralInfo.TrType));
                     Program.RouteType = type;
                     return epn;
@@ -547,20 +547,20 @@ namespace TransportParam_2_0
                     // Each text field is converted from 1251 to 1025 through native memory before
                     // the record is built. For these types, the whole-buffer recode in SendToMF is
                     // skipped.
-                    IntPtr eat1 = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).DllName);
-                    PathConvert(eat1, Table1251to1025);
-                    string dllname1 = Marshal.PtrToStringAnsi((IntPtr)eat1);
-                    IntPtr subsysname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SchemaName);
+                    IntPtr dllname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).DllName);
+                    PathConvert(dllname, Table1251to1025);
+                    string dllname1 = Marshal.PtrToStringAnsi((IntPtr)dllname);
+                    IntPtr schemaname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SchemaName);
+                    PathConvert(schemaname, Table1251to1025);
+                    string schemaname1= Marshal.PtrToStringAnsi((IntPtr)schemaname);
+                    IntPtr subsysname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SubsysName);
                     PathConvert(subsysname, Table1251to1025);
-                    string schemaname= Marshal.PtrToStringAnsi((IntPtr)subsysname);
-                    IntPtr subsyname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SubsysName);
-                    PathConvert(subsyname, Table1251to1025);
-                    string subsyname1 = Marshal.PtrToStringAnsi((IntPtr)subsyname);
+                    string subsysname1 = Marshal.PtrToStringAnsi((IntPtr)subsysname);
                     IntPtr planname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).PlanName);
                     PathConvert(planname, Table1251to1025);
                     string planname1 = Marshal.PtrToStringAnsi((IntPtr)planname);
 
-                    KeyDBTransParamMF keydb = new KeyDBTransParamMF((uint)((MFKeyDBP)r).RemCall, dllname1, schemaname, subsyname1, planname1);
+                    KeyDBTransParamMF keydb = new KeyDBTransParamMF((uint)((MFKeyDBP)r).RemCall, dllname1, schemaname1, subsysname1, planname1);
                     Marshal.StructureToPtr(keydb, ptrmsg, true);
                     return ptrmsg;
                 case 0x831:
@@ -569,23 +569,23 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(KeyRemoteDBTransParamMF));
                     else
                         bufflength = 0;
-                    IntPtr eat = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).DllName);
-                    PathConvert(eat, Table1251to1025);
-                    string dllname = Marshal.PtrToStringAnsi((IntPtr)eat);
-                    IntPtr subsyname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).LocalSubsysName);
-                    PathConvert(subsyname_r, Table1251to1025);
-                    string subsyname_r1 = Marshal.PtrToStringAnsi((IntPtr)subsyname_r);
+                    IntPtr dllname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).DllName);
+                    PathConvert(dllname_r, Table1251to1025);
+                    string dllname_r1 = Marshal.PtrToStringAnsi((IntPtr)dllname_r);
+                    IntPtr subsysname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).LocalSubsysName);
+                    PathConvert(subsysname_r, Table1251to1025);
+                    string subsysname_r1 = Marshal.PtrToStringAnsi((IntPtr)subsysname_r);
                     IntPtr remotesubsysname = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).RemoteSubsysName);
                     PathConvert(remotesubsysname, Table1251to1025);
                     string remotesubsysname1 = Marshal.PtrToStringAnsi((IntPtr)remotesubsysname);
-                    IntPtr subsysname1 = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).SchemaName);
-                    PathConvert(subsysname1, Table1251to1025);
-                    string schemaname1 = Marshal.PtrToStringAnsi((IntPtr)subsysname1);
+                    IntPtr schemaname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).SchemaName);
+                    PathConvert(schemaname_r, Table1251to1025);
+                    string schemaname_r1 = Marshal.PtrToStringAnsi((IntPtr)schemaname_r);
                     IntPtr planname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).PlanName);
                     PathConvert(planname_r, Table1251to1025);
                     string planname_r1 = Marshal.PtrToStringAnsi((IntPtr)planname_r);
 
-                    KeyRemoteDBTransParamMF keydbr = new KeyRemoteDBTransParamMF((uint)((MFRemoteDBP)r).RemCall, dllname, schemaname1, subsyname_r1, remotesubsysname1, planname_r1);
+                    KeyRemoteDBTransParamMF keydbr = new KeyRemoteDBTransParamMF((uint)((MFRemoteDBP)r).RemCall, dllname_r1, schemaname_r1, subsysname_r1, remotesubsysname1, planname_r1);
                     Marshal.StructureToPtr(keydbr, ptrmsg, true);
                     return ptrmsg;
                 case 0x80A:
@@ -594,10 +594,10 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(ExternTransParamMF));
                     else
                         bufflength = 0;
-                    IntPtr at = Marshal.StringToCoTaskMemAnsi(((PCAuthTP)r).DllName);
-                    PathConvert(at, Table1251to1025);
-                    string dname = Marshal.PtrToStringAnsi((IntPtr)at);
-                    ExternTransParamMF ext = new ExternTransParamMF(0x80A, (uint)((PCAuthTP)r).RemCall, dname, ((PCAuthTP)r).Path);
+                    IntPtr authdll = Marshal.StringToCoTaskMemAnsi(((PCAuthTP)r).DllName);
+                    PathConvert(authdll, Table1251to1025);
+                    string authdll1 = Marshal.PtrToStringAnsi((IntPtr)authdll);
+                    ExternTransParamMF ext = new ExternTransParamMF(0x80A, (uint)((PCAuthTP)r).RemCall, authdll1, ((PCAuthTP)r).Path);
                     Marshal.StructureToPtr(ext, ptrmsg, true);
                     return ptrmsg;
                 case 0x10:
@@ -606,13 +606,13 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(SaveTransParamMF));
                     else
                         bufflength = 0;
-                    IntPtr save = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).DllName);
-                    PathConvert(save, Table1251to1025);
-                    string dname1 = Marshal.PtrToStringAnsi((IntPtr)save);
-                    IntPtr save1 = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).Path);
-                    PathConvert(save1, Table1251to1025);
-                    string path = Marshal.PtrToStringAnsi((IntPtr)save1);
-                    SaveTransParamMF saf = new SaveTransParamMF(0x10, (uint)((PCExternTP)r).RemCall, dname1, path);
+                    IntPtr savedll = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).DllName);
+                    PathConvert(savedll, Table1251to1025);
+                    string savedll1 = Marshal.PtrToStringAnsi((IntPtr)savedll);
+                    IntPtr savepath = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).Path);
+                    PathConvert(savepath, Table1251to1025);
+                    string savepath1 = Marshal.PtrToStringAnsi((IntPtr)savepath);
+                    SaveTransParamMF saf = new SaveTransParamMF(0x10, (uint)((PCExternTP)r).RemCall, savedll1, savepath1);
                     Marshal.StructureToPtr(saf, ptrmsg, true);
                     return ptrmsg;
                 case 0x806:
@@ -623,26 +623,26 @@ namespace TransportParam_2_0
                     }
                     else
                         bufflength = 0;
-                    IntPtr standort = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveIn);
-                    PathConvert(standort, Table1251to1025);
-                    string standard = Marshal.PtrToStringAnsi((IntPtr)standort);
+                    IntPtr archivein = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveIn);
+                    PathConvert(archivein, Table1251to1025);
+                    string archivein1 = Marshal.PtrToStringAnsi((IntPtr)archivein);
 
-                    IntPtr eat2 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveOut);
-                    PathConvert(eat2, Table1251to1025);
-                    string dname2 = Marshal.PtrToStringAnsi((IntPtr)eat2);
-                    IntPtr eat3 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Trash);
-                    PathConvert(eat3, Table1251to1025);
-                    string dname3 = Marshal.PtrToStringAnsi((IntPtr)eat3);
-                    IntPtr eat4 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Path);
-                    PathConvert(eat4, Table1251to1025);
-                    string dname4 = Marshal.PtrToStringAnsi((IntPtr)eat4);
-                    IntPtr save3 = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).DllName);
-                    PathConvert(save3, Table1251to1025);
-                    string dname5 = Marshal.PtrToStringAnsi((IntPtr)save3);
+                    IntPtr archiveout = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveOut);
+                    PathConvert(archiveout, Table1251to1025);
+                    string archiveout1 = Marshal.PtrToStringAnsi((IntPtr)archiveout);
+                    IntPtr trash = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Trash);
+                    PathConvert(trash, Table1251to1025);
+                    string trash1 = Marshal.PtrToStringAnsi((IntPtr)trash);
+                    IntPtr subpath = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Path);
+                    PathConvert(subpath, Table1251to1025);
+                    string subpath1 = Marshal.PtrToStringAnsi((IntPtr)subpath);
+                    IntPtr signdll = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).DllName);
+                    PathConvert(signdll, Table1251to1025);
+                    string signdll1 = Marshal.PtrToStringAnsi((IntPtr)signdll);
                     // The value 2054 equals 0x806, the case label of this branch.
-                    SignTransParamMF sflleT = new SignTransParamMF(2054, (uint)((PCSignTP)r).RemCall, dname5,
-                       ((PCSignTP)r).KeyUnitType, dname4, standard, dname2, dname3, ((PCSignTP)r).Options);
-                    Marshal.StructureToPtr(sflleT, ptrmsg, true);
+                    SignTransParamMF sign = new SignTransParamMF(2054, (uint)((PCSignTP)r).RemCall, signdll1,
+                       ((PCSignTP)r).KeyUnitType, subpath1, archivein1, archiveout1, trash1, ((PCSignTP)r).Options);
+                    Marshal.StructureToPtr(sign, ptrmsg, true);
                     return ptrmsg;
                 default:
                     ptrmsg = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(ExternTransParamMF)));
@@ -650,10 +650,10 @@ namespace TransportParam_2_0
                         bufflength = (uint)Marshal.SizeOf(typeof(ExternTransParamMF));
                     else
                         bufflength = 0;
-                    IntPtr save4 = Marshal.StringToCoTaskMemAnsi(((PCUnknownTP)r).DllName);
-                    PathConvert(save4, Table1251to1025);
-                    string dname6 = Marshal.PtrToStringAnsi((IntPtr)save4);
-                    ExternTransParamMF exft = new ExternTransParamMF((uint)((PCUnknownTP)r).TransferType, (uint)((PCUnknownTP)r).RemCall, dname6, ((PCUnknownTP)r).Path);
+                    IntPtr otherdll = Marshal.StringToCoTaskMemAnsi(((PCUnknownTP)r).DllName);
+                    PathConvert(otherdll, Table1251to1025);
+                    string otherdll1 = Marshal.PtrToStringAnsi((IntPtr)otherdll);
+                    ExternTransParamMF exft = new ExternTransParamMF((uint)((PCUnknownTP)r).TransferType, (uint)((PCUnknownTP)r).RemCall, otherdll1, ((PCUnknownTP)r).Path);
                     Marshal.StructureToPtr(exft, ptrmsg, true);
                     return ptrmsg;
             }
