@@ -126,7 +126,7 @@ namespace TransportParam_2_0
                 // Empty numeric fields become null; non-numeric text throws FormatException from
                 // Convert.ToInt32 and lands in the catch. The optimization route is saved with a
                 // ":" prefix, which ShowRouterData strips when reading.
-                PCRouter route = new PCRouter(RChannelName.Text, RConnectionName.Text, RInputQueue.Text, (int)RMQSType.SelectedIndex, GetRouterTransportType(), ":"+ROptimization.SelectedItem.ToString(), ROutputQueue.Text, RMQManager.Text, nullwaitinterval, nullshortretarycount, nullshortretaryinterval, nulllongretarycount, nulllongretaryinterval);
+                PCRouter route = new PCRouter(RChannelName.Text, RConnectionName.Text, RInputQueue.Text, RMQSType.SelectedIndex, GetRouterTransportType(), ":"+ROptimization.SelectedItem.ToString(), ROutputQueue.Text, RMQManager.Text, nullwaitinterval, nullshortretarycount, nullshortretaryinterval, nulllongretarycount, nulllongretaryinterval);
                 Program.rM.WriteRouterValues(route);
                 changed = false;
                 SaveRouter.Enabled = false;
@@ -135,7 +135,7 @@ namespace TransportParam_2_0
             }
             catch (Exception error)
             {
-                ApplicationLogRecord.ShowErrorMessage((ushort)LogMessageTypes.Error, 3897688077u, "Ошибка сохранения", "Не удалось записать значения маршрутизатора в реестр! Проверьте корректность введенных Вами данных!");
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Error, 3897688077u, "Ошибка сохранения", "Не удалось записать значения маршрутизатора в реестр! Проверьте корректность введенных Вами данных!");
                 ApplicationLogRecord.SendLog((int)LogMessageTypes.Error, 3897688077u, "Не удалось изменить параметры маршрутизатора, так как " + error.Message);
                 // The dirty flag is cleared even when the write fails, so a failed save is not
                 // prompted for again.
@@ -246,7 +246,7 @@ namespace TransportParam_2_0
             }
             catch (Exception err)
             {
-                ApplicationLogRecord.ShowErrorMessage((ushort)LogMessageTypes.Warning, 3897688078u, "Ошибка чтения данных", "Не удалось прочесть и загрузить один или несколько параметров маршрутизатора.");
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 3897688078u, "Ошибка чтения данных", "Не удалось прочесть и загрузить один или несколько параметров маршрутизатора.");
                 ApplicationLogRecord.SendLog((int)LogMessageTypes.Warning, 3897688078u, "Не удалось загрузить параметры маршрутизатора, так как " + err.Message);
             }
         }
@@ -605,7 +605,7 @@ namespace TransportParam_2_0
             }
             catch
             {
-                ApplicationLogRecord.ShowErrorMessage((ushort)LogMessageTypes.Warning, 243606273u, "Ошибка открытия реестра", "Не удалось открыть ветку заданного маршрута. Воспользуйтесь программой regedit вручную или проверьте права доступа для маршрута " + Program.RouteName);
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 243606273u, "Ошибка открытия реестра", "Не удалось открыть ветку заданного маршрута. Воспользуйтесь программой regedit вручную или проверьте права доступа для маршрута " + Program.RouteName);
                 ApplicationLogRecord.SendLog((int)LogMessageTypes.Warning, 243606273u, "Ошибка открытия ветки маршрута "+Program.RouteName+" из программы");
             }
         }
@@ -644,7 +644,7 @@ namespace TransportParam_2_0
                 Program.RemM.connection.HasConnection = true;
                 // The IsConnectionRoute DWORD set to 1 is what IsConnectionRoute checks later;
                 // UnsetConnectionRoute deletes it again.
-                Program.rM.VELVERORoot.OpenSubKey(routename, true).SetValue("IsConnectionRoute", (int)1, RegistryValueKind.DWord);
+                Program.rM.VELVERORoot.OpenSubKey(routename, true).SetValue("IsConnectionRoute", 1, RegistryValueKind.DWord);
                 tabControl1.TabPages.Add(routename, routename);
                 tabControl1.TabPages[tabControl1.TabPages.Count - 1].AccessibleDescription = routename;
                 // The tab title comes from the route name: "Remote_RouteTable_" is 18 characters,
@@ -661,7 +661,7 @@ namespace TransportParam_2_0
             }
             else
             {
-                ApplicationLogRecord.ShowErrorMessage((ushort)LogMessageTypes.Warning, 243606274u, "Ошибка создания подключения", "Не удалось установить подключение по этому маршруту. Проверьте параметры вашего маршрута");
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 243606274u, "Ошибка создания подключения", "Не удалось установить подключение по этому маршруту. Проверьте параметры вашего маршрута");
             }
         }
         private void UnsetConnectionRoute(object route, int position, bool disconnect)

@@ -30,9 +30,6 @@ namespace TransportParam_2_0
                     ShowData(Program.UseMF);
                 }
             }
-            // The grid returned here is not used; the call is kept for its side effects on the
-            // form for the current mode.
-            DataGridView dgv = SetDataGrid(Program.UseMF);
             Program.buffer = GetRouteBySelection(Program.RouteName, Program.RouteType);            
             toolStripMenuItem5.Visible = true;
         }
@@ -81,8 +78,6 @@ namespace TransportParam_2_0
                 // property of the target.
                 if (GetRouteType(SelectedRoute) == GetRouteType(Program.buffer))
                 {
-                    PropertyInfo[] properties1 = SelectedRoute.GetType().GetProperties();
-                    PropertyInfo[] properties2 = Program.buffer.GetType().GetProperties();
                     foreach (PropertyInfo p in SelectedRoute.GetType().GetProperties())
                     {
                         // Name is skipped so the target keeps its own identity and registry key.
@@ -315,11 +310,11 @@ namespace TransportParam_2_0
                     GetValueFromTextBox(paramlist, this.textBox_RouteDescription, "Description",false, names);
                 switch (t)
                 {
-                    case (int)RouteType.CommonExe:
+                    case RouteType.CommonExe:
                         GetValueFromTextBox(paramlist, this.Path0, "Path", false, names);
                         GetValueFromCheckBox(paramlist, this.RemCall0, "RemCall", names, false);
                         break;
-                    case (int)RouteType.FileRouter:                    
+                    case RouteType.FileRouter:                    
                         GetValueFromTextBox(paramlist, this.Path1, "Path", false, names);
                         GetValueFromTextBox(paramlist, this.Recfm1, "recfm", false, names);
                         // An empty field leaves the parameter out, so the route keeps its current
@@ -374,7 +369,7 @@ namespace TransportParam_2_0
                         GetValueFromTextBox(paramlist, this.AddParams1, "AdditionalParams", false, names);
                         GetValueFromCheckBox(paramlist, this.RemCall1, "RemCall", names, false);
                         break;
-                    case (int)RouteType.MQSeriesTransportBL:
+                    case RouteType.MQSeriesTransportBL:
                         GetValueFromTextBox(paramlist, Path2, "Path", false, names);
                         GetValueFromComboBox(paramlist, this.MQSType2, "MQSType", true, names);
                         GetValueFromTextBox(paramlist, this.ConnectionName2, "ConnectionName", false, names);
@@ -387,8 +382,7 @@ namespace TransportParam_2_0
                             GetValueFromTextBox(paramlist, this.WaitInterval2, "WaitInterval", true, names);
                         else
                         {
-                            int value = 0;
-                            paramlist.Add("WaitInterval", value);
+                            paramlist.Add("WaitInterval", 0);
                             names.Add("WaitInterval");
                         }
                         GetValueFromTextBox(paramlist, this.Format2, "Format", false, names);
@@ -397,17 +391,17 @@ namespace TransportParam_2_0
                         GetValueFromTextBox(paramlist, this.LocalCodeTable2, "LocalCodeTable", true, names);
                         GetValueFromTextBox(paramlist, this.RemoteCodeTable2, "RemoteCodeTable", true, names);
                         break;
-                    case (int)RouteType.RegistrableRouteTable:
+                    case RouteType.RegistrableRouteTable:
                         GetValueFromCheckBox(paramlist, this.RemCall3, "RemCall", names, false);
                         GetValueFromTextBox(paramlist, this.Path3, "Path", false, names);
                         GetValueFromTextBox(paramlist, this.NodeIDVal3, "NodeID", false, names);
                         break;
-                    case (int)RouteType.JournalRemote:
+                    case RouteType.JournalRemote:
                         GetValueFromTextBox(paramlist, this.Path4, "Path", false, names);
                         GetValueFromTextBox(paramlist, this.WaitInterval4, "WaitInterval", true, names);
                         GetValueFromCheckBox(paramlist, this.RemCall4, "RemCall", names, false);
                         break;
-                    case (int)RouteType.MFTFReceiveDataset:
+                    case RouteType.MFTFReceiveDataset:
                         GetValueFromTextBox(paramlist, this.DatasetName, "DatasetName", false, names);
                         GetValueFromTextBox(paramlist, this.Volser5, "Volser", false, names);
                         GetValueFromTextBox(paramlist, this.Recfm5, "Recfm", false, names);
@@ -417,7 +411,7 @@ namespace TransportParam_2_0
                             {
                                 // The dataset limits here are 65535 (ushort.MaxValue), unlike the
                                 // 32000 used for the file router.
-                                if (Convert.ToInt32(Lrecl5.Text) <= (int)ushort.MaxValue)
+                                if (Convert.ToInt32(Lrecl5.Text) <= ushort.MaxValue)
                                     GetValueFromTextBox(paramlist, this.Lrecl5, "Lrecl", true, names);
                                 else
                                 {
@@ -440,7 +434,7 @@ namespace TransportParam_2_0
                         {
                             try
                             {
-                                if (Convert.ToInt32(Blksize5.Text) <= (int)ushort.MaxValue)
+                                if (Convert.ToInt32(Blksize5.Text) <= ushort.MaxValue)
                                     GetValueFromTextBox(paramlist, this.Blksize5, "Blksize", true, names);
                                 else
                                 {
@@ -475,12 +469,12 @@ namespace TransportParam_2_0
                             names.Add("Alcunit");
                         }
                         break;
-                    case (int)RouteType.XMLModelTransportation:
+                    case RouteType.XMLModelTransportation:
                         GetValueFromTextBox(paramlist, this.Path16, "Path", false, names);
                         GetValueFromTextBox(paramlist, this.DllName16, "DllName", false, names);
                         GetValueFromCheckBox(paramlist, this.RemCall16, "RemCall", names, false);
                         break;
-                    case (int)RouteType.ApplicationLogRouter:
+                    case RouteType.ApplicationLogRouter:
                         GetValueFromTextBox(paramlist, this.Dllname2053, "DllName", false, names);
                         GetValueFromCheckBox(paramlist, this.LogEvents2053, "LogEvents", names, false);
                         GetValueFromTextBox(paramlist, this.LogName2053, "LogName", false, names);
@@ -493,7 +487,7 @@ namespace TransportParam_2_0
                         GetValueFromTextBox(paramlist, this.ErrorSound, "ErrorSound", false, names);
                         GetValueFromCheckBox(paramlist, this.RemCall2053, "RemCall", names, false);
                         break;
-                    case (int)RouteType.WinCryptFilesProcessing:
+                    case RouteType.WinCryptFilesProcessing:
                         // DllName is taken from the text as it is, with no conversion or check.
                         paramlist.Add("DllName", this.DllName2054.Text);
                         names.Add("DllName");
@@ -503,8 +497,7 @@ namespace TransportParam_2_0
                         ch.Add(this.FormatOut);
                         ch.Add(this.SignIn);
                         ch.Add(this.SignOut);
-                        List<CheckBox> checks = ch;                        
-                        GetOptionsValue(paramlist, checks, names);
+                        GetOptionsValue(paramlist, ch, names);
                         if (!Program.UseMF)
                         {
                             GetValueFromComboBox(paramlist, ArchiveIn, "ArchiveIn", false, names);
@@ -539,7 +532,7 @@ namespace TransportParam_2_0
                         }
                         GetValueFromCheckBox(paramlist, this.RemCall2054, "RemCall", names, false);
                         break;
-                    case (int)RouteType.WinCryptFilesProcessing2:
+                    case RouteType.WinCryptFilesProcessing2:
                         GetValueFromTextBox(paramlist, Path2055, "Path", false, names);
                         GetValueFromTextBox(paramlist, DllName2055, "DllName", false, names);
                         // Options comes from the crypto options control, not from the four
@@ -548,18 +541,18 @@ namespace TransportParam_2_0
                         paramlist.Add("Options", GetCryptOptions());
                         GetValueFromCheckBox(paramlist, RemCall2055, "RemCall", names, false);
                         break;
-                    case (int)RouteType.WinGirFilesProcessing:
+                    case RouteType.WinGirFilesProcessing:
                         GetValueFromTextBox(paramlist, DllName2058, "DllName", false, names);
                         GetValueFromCheckBox(paramlist, RemCall2058, "RemCall", names, false);
                         break;
-                    case (int)RouteType.DB2QueryEachColumn:
+                    case RouteType.DB2QueryEachColumn:
                         GetValueFromTextBox(paramlist, this.Dllname2064, "DllName", false, names);
                         GetValueFromTextBox(paramlist, this.SubsysName2064, "SubsysName", false, names);
                         GetValueFromTextBox(paramlist, this.SchemaName2064, "SchemaName", false, names);
                         GetValueFromTextBox(paramlist, this.PlanName2064, "PlanName", false, names);
                         GetValueFromCheckBox(paramlist, this.RemCall2064, "RemCall", names, false);
                         break;
-                    case (int)RouteType.SQLServerInput:
+                    case RouteType.SQLServerInput:
                         GetValueFromTextBox(paramlist, Dll2097, "DllName", false, names);
                         GetValueFromTextBox(paramlist, LocalDb2097, "LocalSubsysName", false, names);
                         GetValueFromTextBox(paramlist, RemoteDB2097, "RemoteSubsysName", false, names);
@@ -637,12 +630,12 @@ namespace TransportParam_2_0
                 {
                     if (ch.Checked == true)
                     {
-                        pars.Add(paramname, (Boolean)true);
+                        pars.Add(paramname, true);
                         names.Add(paramname);
                     }
                     else
                     {
-                        pars.Add(paramname, (Boolean)false);
+                        pars.Add(paramname, false);
                         names.Add(paramname);
                     }
                 }
@@ -808,7 +801,6 @@ namespace TransportParam_2_0
             {
                 string currname = o.GetType().GetProperty("Name").GetValue(o, null).ToString();
                 string path = currname.Substring(currname.LastIndexOf("\\") + 1);
-                Object type = o.GetType().GetCustomAttributes(false)[0].GetType().GetField("routeType").GetValue(o.GetType().GetCustomAttributes(false)[0]);
                 if (path.Equals(name))
                 {
                     return o;

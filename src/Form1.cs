@@ -562,18 +562,16 @@ namespace TransportParam_2_0
             checkboxlist.Add(this.SignIn);
             checkboxlist.Add(this.SignOut);
 
-            int options;
             string[] routelist;
-            options = 0;
 
             try
             {
                 // When Options is absent or null, 15 is used instead.
-                this.SetOptionsCheckbox(Convert.ToInt32(r.GetType().GetProperty("Options").GetValue(r, null)), options, checkboxlist);
+                this.SetOptionsCheckbox(Convert.ToInt32(r.GetType().GetProperty("Options").GetValue(r, null)), 0, checkboxlist);
             }
             catch (System.NullReferenceException)
             {
-                this.SetOptionsCheckbox(15, options, checkboxlist);
+                this.SetOptionsCheckbox(15, 0, checkboxlist);
             }
              
 

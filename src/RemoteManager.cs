@@ -78,7 +78,6 @@ namespace TransportParam_2_0
 
                 connection.refSubpath = Marshal.StringToCoTaskMemAnsi(subpath);
                 uint optflag = 1;
-                IntPtr p = Marshal.StringToCoTaskMemAnsi(subpath);
                 // Get_SubPath takes refSubpath by reference and may replace the handle it holds.
                 i = Get_SubPath(connection.refPath, ref connection.refSubpath, optflag);
                 if (i < 0)
@@ -89,7 +88,7 @@ namespace TransportParam_2_0
                 } 
                 // Both tables must load before any route is read or written, since GetMFRoute and
                 // SendToMF recode through them.
-                i = Get_RecodeTable(Table1251to1025, 1251, 1025); ;
+                i = Get_RecodeTable(Table1251to1025, 1251, 1025);
                 if (i < 0)
                 {
                     ApplicationLogRecord.ShowErrorMessage(Program.LogLevels.Error, 0xE8520103, "Ошибка инициализации таблиц перекодировки", "Не удалось получить таблицу перекодировки с ЦВК. " +
@@ -141,8 +140,7 @@ namespace TransportParam_2_0
                 return null;
             }
 
-            byte val = Marshal.ReadByte((IntPtr)buffer);
-            string t = Marshal.PtrToStringAnsi((IntPtr)buffer);
+            string t = Marshal.PtrToStringAnsi(buffer);
             // Only the first zero-terminated name is checked. An empty first name also fails the
             // pattern and yields null.
             if (!Regex.IsMatch(t, @"^[a-zA-Z0-9]+$", RegexOptions.IgnoreCase))
@@ -152,7 +150,6 @@ namespace TransportParam_2_0
             }
             int i = 0;
             int j = -1;
-            IntPtr tmppointer = buffer;
             List<byte> buff = new List<byte>();
             // Splits the buffer into names at each zero byte and decodes them as ASCII. For
             // example, the bytes "AB\0CD\0" with res = 6 give ["AB", "CD"]. Bytes after the last
@@ -160,7 +157,7 @@ namespace TransportParam_2_0
             do
             {
                 j++;
-                buff.Add(Marshal.ReadByte((IntPtr)buffer, i));
+                buff.Add(Marshal.ReadByte(buffer, i));
                 if (buff[j] == 0x00)
                 {
                     buff.RemoveAt(j);
@@ -203,7 +200,7 @@ namespace TransportParam_2_0
                 return new PCUndefTP("EMPTY");
             // The common MFRoute header is read first, only to find the type. The full record is
             // then re-read from the same buffer in the switch.
-            object parameters = Marshal.PtrToStructure((IntPtr)record, typeof(MFRoute));
+            object parameters = Marshal.PtrToStructure(record, typeof(MFRoute));
             // Numeric fields arrive big-endian, so TrType must be byte-reversed before it is
             // compared.
             int type = GetInteger(((MFRoute)parameters).TrType);
@@ -228,125 +225,125 @@ namespace TransportParam_2_0
             switch (type)
             {
                 case 0x00:
-                    UndefTransParamMF undef = (UndefTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(UndefTransParamMF));
+                    UndefTransParamMF undef = (UndefTransParamMF)Marshal.PtrToStructure(record, typeof(UndefTransParamMF));
                     PCUndefTP u = new PCUndefTP(name, new string(undef.path), GetInteger(undef.GeneralInfo.RemCll));
                     Program.RouteType = type;
                     return u;
                 case 0x01:
-                    CommTransParamMF comm = (CommTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(CommTransParamMF));
+                    CommTransParamMF comm = (CommTransParamMF)Marshal.PtrToStructure(record, typeof(CommTransParamMF));
                     PCCommTP c = new PCCommTP(name, new string(comm.subpath), GetInteger(comm.GeneralInfo.RemCll), new string (comm.recfm), GetTables(comm.lrecl), GetTables(comm.blksize), new string(comm.addparams));
                     Program.RouteType = type;
                     return c;
                 case 0x02:
-                    MQTransParamMF mq = (MQTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(MQTransParamMF));
+                    MQTransParamMF mq = (MQTransParamMF)Marshal.PtrToStructure(record, typeof(MQTransParamMF));
                     PCMQTransParam mqtp = new PCMQTransParam(name, new string(mq.SubPath), GetInteger(mq.GeneralInfo.RemCll), mq.MQS_Type, new string(mq.QMName), new string(mq.PQName), new string(mq.GQName), new string(mq.Format),
                         GetTables(mq.LocalCodeTable), GetTables(mq.RemoteCodeTable), GetInteger(mq.WaitInterval), BitConverter.GetBytes(GetInteger(mq.TransportType)), new string(mq.ConnName), new string(mq.Channel));
                     Program.RouteType = type;
                     return mqtp;
                 case 0x03:
-                    undef = (UndefTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(UndefTransParamMF));
+                    undef = (UndefTransParamMF)Marshal.PtrToStructure(record, typeof(UndefTransParamMF));
                     PCUndefTP undp = new PCUndefTP(name, new string(undef.path), GetInteger(undef.GeneralInfo.RemCll));
                     Program.RouteType = type;
                     return undp;
                 case 0x04:
-                    DirTransParamMF dir = (DirTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(DirTransParamMF));
+                    DirTransParamMF dir = (DirTransParamMF)Marshal.PtrToStructure(record, typeof(DirTransParamMF));
                     PCDirTP dp = new PCDirTP(name, new string(dir.Path), GetInteger(dir.GeneralInfo.RemCll), GetInteger(dir.WaitInterval));
                     Program.RouteType = type;
                     return dp;
                 case 0x05:
-                    DatasetTransParamMF dtp = (DatasetTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(DatasetTransParamMF));
+                    DatasetTransParamMF dtp = (DatasetTransParamMF)Marshal.PtrToStructure(record, typeof(DatasetTransParamMF));
                     MFDatasetTP mfdtp = new MFDatasetTP(name, "", GetInteger(dtp.GeneralInfo.RemCll), new string(dtp.recfm), (int)GetTables(dtp.lrecl), (int)GetTables(dtp.blksize), new string(dtp.volser), dtp.alcunit, GetInteger(dtp.primaryUnitCount), GetInteger(dtp.secondaryUnitCount), new string(dtp.addparams),
                         new string (dtp.datasetName));
                     Program.RouteType = type;
                     return mfdtp;
                 case 0x806:
-                    SignTransParamMF sign = (SignTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(SignTransParamMF));
+                    SignTransParamMF sign = (SignTransParamMF)Marshal.PtrToStructure(record, typeof(SignTransParamMF));
                     // Each text field is copied to native memory, recoded in place to 1251, and
                     // read back into the struct. The PC object below is built from these updated
                     // arrays, so the recode steps must stay before it.
                     IntPtr text = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveIn));
                     PathConvert(text, Table1025to1251);
-                    sign.ArchiveIn = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    sign.ArchiveIn = Marshal.PtrToStringAnsi(text).ToCharArray();
                     text = Marshal.StringToCoTaskMemAnsi(new string(sign.ArchiveOut));
                     PathConvert(text, Table1025to1251);
-                    sign.ArchiveOut = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    sign.ArchiveOut = Marshal.PtrToStringAnsi(text).ToCharArray();
                     text = Marshal.StringToCoTaskMemAnsi(new string(sign.Trash));
                     PathConvert(text, Table1025to1251);
-                    sign.Trash = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    sign.Trash = Marshal.PtrToStringAnsi(text).ToCharArray();
                     text = Marshal.StringToCoTaskMemAnsi(new string(sign.SubPath));
                     PathConvert(text, Table1025to1251);
-                    sign.SubPath = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    sign.SubPath = Marshal.PtrToStringAnsi(text).ToCharArray();
                     text = Marshal.StringToCoTaskMemAnsi(new string(sign.DllName));
                     PathConvert(text, Table1025to1251);
-                    sign.DllName = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    sign.DllName = Marshal.PtrToStringAnsi(text).ToCharArray();
                     // Only the high byte of KeyUnitType is passed on.
                     PCSignTP spc = new PCSignTP(name, new string(sign.SubPath), GetInteger(sign.GeneralInfo.RemCll), new string(sign.DllName), sign.KeyUnitType >> 8, (short)0, "",
                         GetInteger(sign.Options), new string(sign.ArchiveIn), new string(sign.ArchiveOut), new string(sign.Trash));
                     Program.RouteType = type;
                     return spc;
                 case 0x80A:
-                    ExternTransParamMF eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(ExternTransParamMF));
+                    ExternTransParamMF eFormMF = (ExternTransParamMF)Marshal.PtrToStructure(record, typeof(ExternTransParamMF));
                     text = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
                     PathConvert(text, Table1025to1251);
-                    eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    eFormMF.dllname = Marshal.PtrToStringAnsi(text).ToCharArray();
                     PCAuthTP eat = new PCAuthTP(name, new string(eFormMF.path), GetInteger(eFormMF.GeneralInfo.RemCll), new string (eFormMF.dllname));
                     Program.RouteType = type;
                     return eat;
                 case 0x10:
-                    SaveTransParamMF save = (SaveTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(SaveTransParamMF));
+                    SaveTransParamMF save = (SaveTransParamMF)Marshal.PtrToStructure(record, typeof(SaveTransParamMF));
                     text = Marshal.StringToCoTaskMemAnsi(new string(save.dllname));
                     PathConvert(text, Table1025to1251);
-                    save.dllname = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    save.dllname = Marshal.PtrToStringAnsi(text).ToCharArray();
                     // record is reused here as a string pointer. The record buffer is no
                     // longer read after the earlier PtrToStructure.
                     record = Marshal.StringToCoTaskMemAnsi(new string(save.path));
                     PathConvert(record, Table1025to1251);
-                    save.path = Marshal.PtrToStringAnsi((IntPtr)record).ToCharArray();
+                    save.path = Marshal.PtrToStringAnsi(record).ToCharArray();
                     PCExternTP epc = new PCExternTP(name, new string(save.path), GetInteger(save.GeneralInfo.RemCll), new string(save.dllname));
                     Program.RouteType = type;
                     return epc;
                 case 0x810:
-                    KeyDBTransParamMF kd = (KeyDBTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(KeyDBTransParamMF));
+                    KeyDBTransParamMF kd = (KeyDBTransParamMF)Marshal.PtrToStructure(record, typeof(KeyDBTransParamMF));
                     text = Marshal.StringToCoTaskMemAnsi(new string(kd.dllName));
                     PathConvert(text, Table1025to1251);
-                    kd.dllName = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    kd.dllName = Marshal.PtrToStringAnsi(text).ToCharArray();
                     IntPtr scheme = Marshal.StringToCoTaskMemAnsi(new string(kd.schemaName));
                     PathConvert(scheme, Table1025to1251);
-                    kd.schemaName = Marshal.PtrToStringAnsi((IntPtr)scheme).ToCharArray();
+                    kd.schemaName = Marshal.PtrToStringAnsi(scheme).ToCharArray();
                     IntPtr subsys = Marshal.StringToCoTaskMemAnsi(new string(kd.subsysName));
                     PathConvert(subsys, Table1025to1251);
-                    kd.subsysName = Marshal.PtrToStringAnsi((IntPtr)subsys).ToCharArray();
+                    kd.subsysName = Marshal.PtrToStringAnsi(subsys).ToCharArray();
                     IntPtr plan = Marshal.StringToCoTaskMemAnsi(new string(kd.planName));
                     PathConvert(plan, Table1025to1251);
-                    kd.planName = Marshal.PtrToStringAnsi((IntPtr)plan).ToCharArray();
+                    kd.planName = Marshal.PtrToStringAnsi(plan).ToCharArray();
                     MFKeyDBP mp = new MFKeyDBP(name, "", GetInteger(kd.GeneralInfo.RemCll), new string(kd.dllName), new string(kd.schemaName), new string(kd.subsysName), new string(kd.planName));
                     Program.RouteType = type;
                     return mp;
                 case 0x831:
-                    KeyRemoteDBTransParamMF krd = (KeyRemoteDBTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(KeyRemoteDBTransParamMF));
+                    KeyRemoteDBTransParamMF krd = (KeyRemoteDBTransParamMF)Marshal.PtrToStructure(record, typeof(KeyRemoteDBTransParamMF));
                     text = Marshal.StringToCoTaskMemAnsi(new string(krd.dllName));
                     PathConvert(text, Table1025to1251);
-                    krd.dllName = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    krd.dllName = Marshal.PtrToStringAnsi(text).ToCharArray();
                     subsys = Marshal.StringToCoTaskMemAnsi(new string(krd.subsysName));
                     PathConvert(subsys, Table1025to1251);
-                    krd.subsysName = Marshal.PtrToStringAnsi((IntPtr)subsys).ToCharArray();
+                    krd.subsysName = Marshal.PtrToStringAnsi(subsys).ToCharArray();
                     IntPtr remote = Marshal.StringToCoTaskMemAnsi(new string(krd.remoteSubsysName));
                     PathConvert(remote, Table1025to1251);
-                    krd.remoteSubsysName = Marshal.PtrToStringAnsi((IntPtr)remote).ToCharArray();
+                    krd.remoteSubsysName = Marshal.PtrToStringAnsi(remote).ToCharArray();
                     scheme = Marshal.StringToCoTaskMemAnsi(new string(krd.schemaName));
                     PathConvert(scheme, Table1025to1251);
-                    krd.schemaName = Marshal.PtrToStringAnsi((IntPtr)scheme).ToCharArray();
+                    krd.schemaName = Marshal.PtrToStringAnsi(scheme).ToCharArray();
                     plan = Marshal.StringToCoTaskMemAnsi(new string(krd.planName));
                     PathConvert(plan, Table1025to1251);
-                    krd.planName = Marshal.PtrToStringAnsi((IntPtr)plan).ToCharArray();
+                    krd.planName = Marshal.PtrToStringAnsi(plan).ToCharArray();
                     MFRemoteDBP mrp = new MFRemoteDBP(name, "", GetInteger(krd.GeneralInfo.RemCll), new string(krd.dllName), new string(krd.schemaName), new string(krd.subsysName), new string(krd.remoteSubsysName), new string(krd.planName));
                     Program.RouteType = type;
                     return mrp;
                 default:
-                    eFormMF = (ExternTransParamMF)Marshal.PtrToStructure((IntPtr)record, typeof(ExternTransParamMF));
+                    eFormMF = (ExternTransParamMF)Marshal.PtrToStructure(record, typeof(ExternTransParamMF));
                     text = Marshal.StringToCoTaskMemAnsi(new string(eFormMF.dllname));
                     PathConvert(text, Table1025to1251);
-                    eFormMF.dllname = Marshal.PtrToStringAnsi((IntPtr)text).ToCharArray();
+                    eFormMF.dllname = Marshal.PtrToStringAnsi(text).ToCharArray();
                     PCUnknownTP epn = new PCUnknownTP(name, new string(eFormMF.path), GetInteger(eFormMF.GeneralInfo.RemCll), new string(eFormMF.dllname), GetInteger(eFormMF.GeneralInfo.TrType));
                     Program.RouteType = type;
                     return epn;
@@ -549,16 +546,16 @@ namespace TransportParam_2_0
                     // skipped.
                     IntPtr dllname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).DllName);
                     PathConvert(dllname, Table1251to1025);
-                    string dllname1 = Marshal.PtrToStringAnsi((IntPtr)dllname);
+                    string dllname1 = Marshal.PtrToStringAnsi(dllname);
                     IntPtr schemaname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SchemaName);
                     PathConvert(schemaname, Table1251to1025);
-                    string schemaname1= Marshal.PtrToStringAnsi((IntPtr)schemaname);
+                    string schemaname1= Marshal.PtrToStringAnsi(schemaname);
                     IntPtr subsysname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).SubsysName);
                     PathConvert(subsysname, Table1251to1025);
-                    string subsysname1 = Marshal.PtrToStringAnsi((IntPtr)subsysname);
+                    string subsysname1 = Marshal.PtrToStringAnsi(subsysname);
                     IntPtr planname = Marshal.StringToCoTaskMemAnsi(((MFKeyDBP)r).PlanName);
                     PathConvert(planname, Table1251to1025);
-                    string planname1 = Marshal.PtrToStringAnsi((IntPtr)planname);
+                    string planname1 = Marshal.PtrToStringAnsi(planname);
 
                     KeyDBTransParamMF keydb = new KeyDBTransParamMF((uint)((MFKeyDBP)r).RemCall, dllname1, schemaname1, subsysname1, planname1);
                     Marshal.StructureToPtr(keydb, ptrmsg, true);
@@ -571,19 +568,19 @@ namespace TransportParam_2_0
                         bufflength = 0;
                     IntPtr dllname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).DllName);
                     PathConvert(dllname_r, Table1251to1025);
-                    string dllname_r1 = Marshal.PtrToStringAnsi((IntPtr)dllname_r);
+                    string dllname_r1 = Marshal.PtrToStringAnsi(dllname_r);
                     IntPtr subsysname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).LocalSubsysName);
                     PathConvert(subsysname_r, Table1251to1025);
-                    string subsysname_r1 = Marshal.PtrToStringAnsi((IntPtr)subsysname_r);
+                    string subsysname_r1 = Marshal.PtrToStringAnsi(subsysname_r);
                     IntPtr remotesubsysname = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).RemoteSubsysName);
                     PathConvert(remotesubsysname, Table1251to1025);
-                    string remotesubsysname1 = Marshal.PtrToStringAnsi((IntPtr)remotesubsysname);
+                    string remotesubsysname1 = Marshal.PtrToStringAnsi(remotesubsysname);
                     IntPtr schemaname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).SchemaName);
                     PathConvert(schemaname_r, Table1251to1025);
-                    string schemaname_r1 = Marshal.PtrToStringAnsi((IntPtr)schemaname_r);
+                    string schemaname_r1 = Marshal.PtrToStringAnsi(schemaname_r);
                     IntPtr planname_r = Marshal.StringToCoTaskMemAnsi(((MFRemoteDBP)r).PlanName);
                     PathConvert(planname_r, Table1251to1025);
-                    string planname_r1 = Marshal.PtrToStringAnsi((IntPtr)planname_r);
+                    string planname_r1 = Marshal.PtrToStringAnsi(planname_r);
 
                     KeyRemoteDBTransParamMF keydbr = new KeyRemoteDBTransParamMF((uint)((MFRemoteDBP)r).RemCall, dllname_r1, schemaname_r1, subsysname_r1, remotesubsysname1, planname_r1);
                     Marshal.StructureToPtr(keydbr, ptrmsg, true);
@@ -596,7 +593,7 @@ namespace TransportParam_2_0
                         bufflength = 0;
                     IntPtr authdll = Marshal.StringToCoTaskMemAnsi(((PCAuthTP)r).DllName);
                     PathConvert(authdll, Table1251to1025);
-                    string authdll1 = Marshal.PtrToStringAnsi((IntPtr)authdll);
+                    string authdll1 = Marshal.PtrToStringAnsi(authdll);
                     ExternTransParamMF ext = new ExternTransParamMF(0x80A, (uint)((PCAuthTP)r).RemCall, authdll1, ((PCAuthTP)r).Path);
                     Marshal.StructureToPtr(ext, ptrmsg, true);
                     return ptrmsg;
@@ -608,10 +605,10 @@ namespace TransportParam_2_0
                         bufflength = 0;
                     IntPtr savedll = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).DllName);
                     PathConvert(savedll, Table1251to1025);
-                    string savedll1 = Marshal.PtrToStringAnsi((IntPtr)savedll);
+                    string savedll1 = Marshal.PtrToStringAnsi(savedll);
                     IntPtr savepath = Marshal.StringToCoTaskMemAnsi(((PCExternTP)r).Path);
                     PathConvert(savepath, Table1251to1025);
-                    string savepath1 = Marshal.PtrToStringAnsi((IntPtr)savepath);
+                    string savepath1 = Marshal.PtrToStringAnsi(savepath);
                     SaveTransParamMF saf = new SaveTransParamMF(0x10, (uint)((PCExternTP)r).RemCall, savedll1, savepath1);
                     Marshal.StructureToPtr(saf, ptrmsg, true);
                     return ptrmsg;
@@ -625,20 +622,20 @@ namespace TransportParam_2_0
                         bufflength = 0;
                     IntPtr archivein = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveIn);
                     PathConvert(archivein, Table1251to1025);
-                    string archivein1 = Marshal.PtrToStringAnsi((IntPtr)archivein);
+                    string archivein1 = Marshal.PtrToStringAnsi(archivein);
 
                     IntPtr archiveout = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).ArchiveOut);
                     PathConvert(archiveout, Table1251to1025);
-                    string archiveout1 = Marshal.PtrToStringAnsi((IntPtr)archiveout);
+                    string archiveout1 = Marshal.PtrToStringAnsi(archiveout);
                     IntPtr trash = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Trash);
                     PathConvert(trash, Table1251to1025);
-                    string trash1 = Marshal.PtrToStringAnsi((IntPtr)trash);
+                    string trash1 = Marshal.PtrToStringAnsi(trash);
                     IntPtr subpath = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).Path);
                     PathConvert(subpath, Table1251to1025);
-                    string subpath1 = Marshal.PtrToStringAnsi((IntPtr)subpath);
+                    string subpath1 = Marshal.PtrToStringAnsi(subpath);
                     IntPtr signdll = Marshal.StringToCoTaskMemAnsi(((PCSignTP)r).DllName);
                     PathConvert(signdll, Table1251to1025);
-                    string signdll1 = Marshal.PtrToStringAnsi((IntPtr)signdll);
+                    string signdll1 = Marshal.PtrToStringAnsi(signdll);
                     // The value 2054 equals 0x806, the case label of this branch.
                     SignTransParamMF sign = new SignTransParamMF(2054, (uint)((PCSignTP)r).RemCall, signdll1,
                        ((PCSignTP)r).KeyUnitType, subpath1, archivein1, archiveout1, trash1, ((PCSignTP)r).Options);
@@ -652,7 +649,7 @@ namespace TransportParam_2_0
                         bufflength = 0;
                     IntPtr otherdll = Marshal.StringToCoTaskMemAnsi(((PCUnknownTP)r).DllName);
                     PathConvert(otherdll, Table1251to1025);
-                    string otherdll1 = Marshal.PtrToStringAnsi((IntPtr)otherdll);
+                    string otherdll1 = Marshal.PtrToStringAnsi(otherdll);
                     ExternTransParamMF exft = new ExternTransParamMF((uint)((PCUnknownTP)r).TransferType, (uint)((PCUnknownTP)r).RemCall, otherdll1, ((PCUnknownTP)r).Path);
                     Marshal.StructureToPtr(exft, ptrmsg, true);
                     return ptrmsg;

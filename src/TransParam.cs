@@ -253,14 +253,12 @@ namespace TransportParam_2_0
             this.parentForm = pf;
             InitializeComponent();
             this.Location = Cursor.Position;
-            string buffer;
             
             if(mf)
             {
                 foreach(string s in TPConstants.MFTypesEnum)
                 {
-                    buffer = s;
-                    RouteTypeChoice.Items.Add(buffer);
+                    RouteTypeChoice.Items.Add(s);
                 }
                 // Mainframe names are limited to 8 characters; the name pattern in
                 // textBox1_TextChanged adds further rules.
@@ -271,8 +269,7 @@ namespace TransportParam_2_0
             {
                 foreach(string s in TPConstants.TypesEnum)
                 {
-                    buffer = s;
-                    RouteTypeChoice.Items.Add(buffer);
+                    RouteTypeChoice.Items.Add(s);
                 }
             }
             
