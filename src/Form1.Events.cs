@@ -135,8 +135,8 @@ namespace TransportParam_2_0
             }
             catch (Exception error)
             {
-                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Error, 3897688077u, "Ошибка сохранения", "Не удалось записать значения маршрутизатора в реестр! Проверьте корректность введенных Вами данных!");
-                ApplicationLogRecord.SendLog((int)LogMessageTypes.Error, 3897688077u, "Не удалось изменить параметры маршрутизатора, так как " + error.Message);
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Error, 0xE852000Du, "Ошибка сохранения", "Не удалось записать значения маршрутизатора в реестр! Проверьте корректность введенных Вами данных!");
+                ApplicationLogRecord.SendLog((int)LogMessageTypes.Error, 0xE852000Du, "Не удалось изменить параметры маршрутизатора, так как " + error.Message);
                 // The dirty flag is cleared even when the write fails, so a failed save is not
                 // prompted for again.
                 changed = false;
@@ -246,8 +246,8 @@ namespace TransportParam_2_0
             }
             catch (Exception err)
             {
-                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 3897688078u, "Ошибка чтения данных", "Не удалось прочесть и загрузить один или несколько параметров маршрутизатора.");
-                ApplicationLogRecord.SendLog((int)LogMessageTypes.Warning, 3897688078u, "Не удалось загрузить параметры маршрутизатора, так как " + err.Message);
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 0xE852000Eu, "Ошибка чтения данных", "Не удалось прочесть и загрузить один или несколько параметров маршрутизатора.");
+                ApplicationLogRecord.SendLog((int)LogMessageTypes.Warning, 0xE852000Eu, "Не удалось загрузить параметры маршрутизатора, так как " + err.Message);
             }
         }
 
@@ -605,8 +605,8 @@ namespace TransportParam_2_0
             }
             catch
             {
-                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 243606273u, "Ошибка открытия реестра", "Не удалось открыть ветку заданного маршрута. Воспользуйтесь программой regedit вручную или проверьте права доступа для маршрута " + Program.RouteName);
-                ApplicationLogRecord.SendLog((int)LogMessageTypes.Warning, 243606273u, "Ошибка открытия ветки маршрута "+Program.RouteName+" из программы");
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 0x0E852301u, "Ошибка открытия реестра", "Не удалось открыть ветку заданного маршрута. Воспользуйтесь программой regedit вручную или проверьте права доступа для маршрута " + Program.RouteName);
+                ApplicationLogRecord.SendLog((int)LogMessageTypes.Warning, 0x0E852301u, "Ошибка открытия ветки маршрута "+Program.RouteName+" из программы");
             }
         }
 
@@ -657,11 +657,11 @@ namespace TransportParam_2_0
                 // GetPositionOfRoute returns 0 when no row matches, so the highlight then lands on
                 // the first row.
                 ApplyStyles(dataGridView1.Rows[GetPositionOfRoute(routename, dataGridView1)].Cells[0]);
-                ApplicationLogRecord.SendLog((int)LogMessageTypes.Information, 676462601u, "Соединение по маршруту " + routename + " успешно установлено.");
+                ApplicationLogRecord.SendLog((int)LogMessageTypes.Information, 0x28520009u, "Соединение по маршруту " + routename + " успешно установлено.");
             }
             else
             {
-                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 243606274u, "Ошибка создания подключения", "Не удалось установить подключение по этому маршруту. Проверьте параметры вашего маршрута");
+                ApplicationLogRecord.ShowErrorMessage((int)LogMessageTypes.Warning, 0x0E852302u, "Ошибка создания подключения", "Не удалось установить подключение по этому маршруту. Проверьте параметры вашего маршрута");
             }
         }
         private void UnsetConnectionRoute(object route, int position, bool disconnect)
@@ -683,7 +683,7 @@ namespace TransportParam_2_0
             if(disconnect)
             {
                 Program.RemM.connection = null;
-                ApplicationLogRecord.SendLog((int)LogMessageTypes.Information, 676462602u, "Соединение по маршруту " + routename + " завершено.");
+                ApplicationLogRecord.SendLog((int)LogMessageTypes.Information, 0x2852000Au, "Соединение по маршруту " + routename + " завершено.");
             }            
         }
 
@@ -723,7 +723,7 @@ namespace TransportParam_2_0
         private void toolStripMenuItem8_Click(object sender, EventArgs e)
         {
                 UnsetConnectionRoute(GetRouteBySelection(dataGridView1.SelectedRows[0].Cells[0].Value.ToString()), dataGridView1.SelectedRows[0].Index, false);
-                ApplicationLogRecord.SendLog((int)LogMessageTypes.Information, 676462602u, "Соединение по маршруту " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString() + " завершено.");
+                ApplicationLogRecord.SendLog((int)LogMessageTypes.Information, 0x2852000Au, "Соединение по маршруту " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString() + " завершено.");
         }
 
         private void contextRoutePC_Opening(object sender, CancelEventArgs e)

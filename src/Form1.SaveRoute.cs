@@ -88,7 +88,7 @@ namespace TransportParam_2_0
                         Program.rM.WriteRouteToRegistry(routename, SelectedRoute, false, Program.UseMF);
                     else
                         Program.RemM.SendToMF(SelectedRoute, routename, true, Program.RemM.GetConnectionSettings(tabControl1.SelectedTab.AccessibleDescription));
-                    ApplicationLogRecord.SendLog(0, 2, "Изменен маршрут с именем " + routename);
+                    ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 2, "Изменен маршрут с именем " + routename);
                     // The route is written back into the same slot of the collection, keeping the
                     // collection index in step with the grid rows.
                     Program.PCRouteCollection[id] = SelectedRoute;
@@ -211,12 +211,12 @@ namespace TransportParam_2_0
                     if (Program.UseMF)
                     {
                         button13.Enabled = false;
-                        ApplicationLogRecord.SendLog(0, 2, "Изменен маршрут с именем " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
+                        ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 2, "Изменен маршрут с именем " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
                     }
                     else
                     {
                         button_SaveRouteSettings.Enabled = false;
-                        ApplicationLogRecord.SendLog(0, 2, "Изменен маршрут с именем " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
+                        ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 2, "Изменен маршрут с именем " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                     }
                 }
             }
@@ -228,9 +228,9 @@ namespace TransportParam_2_0
                 if (ex is NullReferenceException && saved)
                 {
                     if (Program.UseMF)
-                        ApplicationLogRecord.SendLog(0, 2, "Изменен маршрут с именем " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
+                        ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 2, "Изменен маршрут с именем " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
                     else
-                        ApplicationLogRecord.SendLog(0, 2, "Изменен маршрут с именем " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
+                        ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 2, "Изменен маршрут с именем " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                     changed = false;
                     button13.Enabled = false;
                     button_SaveRouteSettings.Enabled = false;
@@ -238,23 +238,23 @@ namespace TransportParam_2_0
                 }
                 else if (ex is IOException)
                 {                    
-                    ApplicationLogRecord.ShowErrorMessage(1, 0xe8520009, "Некорректный путь маршрута", "Запись значения NodeID по данному пути невозможна");
-                    ApplicationLogRecord.SendLog(1, 0xe8520009, "Некорректный путь маршрута. Не удалось записать значение NodeID для маршрута " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
+                    ApplicationLogRecord.ShowErrorMessage(ApplicationLogRecord.ERROR, 0xe8520009, "Некорректный путь маршрута", "Запись значения NodeID по данному пути невозможна");
+                    ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xe8520009, "Некорректный путь маршрута. Не удалось записать значение NodeID для маршрута " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                     return;
                 }
                 else if (ex is UnauthorizedAccessException)
                 {
-                    ApplicationLogRecord.ShowErrorMessage(1, 0xe852000a, "Отсутствуют права на запись", "Недостаточно прав для записи параметров в ветку пути");
-                    ApplicationLogRecord.SendLog(1, 0xe852000a, "Нет прав на ветку пути маршрута " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
+                    ApplicationLogRecord.ShowErrorMessage(ApplicationLogRecord.ERROR, 0xe852000a, "Отсутствуют права на запись", "Недостаточно прав для записи параметров в ветку пути");
+                    ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xe852000a, "Нет прав на ветку пути маршрута " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                     return;
                 }
                 else
                 {
-                    ApplicationLogRecord.ShowErrorMessage(1, 0xe852000b, "Ошибка сохранения параметров маршрута", "Введенные значения некорректны, их не удалось сохранить");
+                    ApplicationLogRecord.ShowErrorMessage(ApplicationLogRecord.ERROR, 0xe852000b, "Ошибка сохранения параметров маршрута", "Введенные значения некорректны, их не удалось сохранить");
                     if (!Program.UseMF)
-                        ApplicationLogRecord.SendLog(1, 0xe852000b, "Ошибка сохранения параметров маршрута. Не удалось изменить параметры для маршрута " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
+                        ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xe852000b, "Ошибка сохранения параметров маршрута. Не удалось изменить параметры для маршрута " + dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                     else
-                        ApplicationLogRecord.SendLog(1, 0xe852000b, "Ошибка сохранения параметров маршрута. Не удалось изменить параметры для маршрута " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
+                        ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xe852000b, "Ошибка сохранения параметров маршрута. Не удалось изменить параметры для маршрута " + dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
                 }
             }
             finally

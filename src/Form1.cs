@@ -90,8 +90,8 @@ namespace TransportParam_2_0
                 if (ex is NullReferenceException)
                     tb.Text = "";
 
-                ApplicationLogRecord.ShowErrorMessage(1, 0xE800000C, "Ошибка чтения параметра", "Не удалось загрузить значение параметра " + propname);
-                ApplicationLogRecord.SendLog(1, 0xE800000C, "Ошибка чтения параметра. Не удалось загрузить значение параметра " + propname);
+                ApplicationLogRecord.ShowErrorMessage(ApplicationLogRecord.ERROR, 0xE800000C, "Ошибка чтения параметра", "Не удалось загрузить значение параметра " + propname);
+                ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xE800000C, "Ошибка чтения параметра. Не удалось загрузить значение параметра " + propname);
             };
         }
 
@@ -275,8 +275,8 @@ namespace TransportParam_2_0
             }
             catch(Exception ex)
             {
-                ApplicationLogRecord.ShowErrorMessage(1, 0xE8000004, "Ошибка чтения маршрута", "Не удалось получить параметры маршрута: "+ex.Message);
-                ApplicationLogRecord.SendLog(1, 0xE8000004, "Не удалось получить параметры маршрута.");
+                ApplicationLogRecord.ShowErrorMessage(ApplicationLogRecord.ERROR, 0xE8000004, "Ошибка чтения маршрута", "Не удалось получить параметры маршрута: "+ex.Message);
+                ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xE8000004, "Не удалось получить параметры маршрута.");
             };
         }
 
@@ -308,7 +308,7 @@ namespace TransportParam_2_0
             //Устанавливаем панель параметров
             if (Program.UseMF == true)
             {
-                p.Top = 75;
+                p.Top = TPConstants.PARAM_CONTROLGROUP_TOP_OFFSET;
                 groupBox1.Top = 0;
                 groupBox1.Left = 280;
                 groupBox1.Parent = tabControl1.SelectedTab;
@@ -319,10 +319,10 @@ namespace TransportParam_2_0
                 groupBox1.Top = 0;
                 groupBox1.Left = 280;
                 groupBox1.Parent = tabControl1.TabPages[0];
-                p.Top = 75;
+                p.Top = TPConstants.PARAM_CONTROLGROUP_TOP_OFFSET;
                 p.Parent = this.groupBox1;
             };
-            p.Left = 5;
+            p.Left = TPConstants.PARAM_CONTROLGROUP_DESIGN_LEFT_OFFSET;
             p.Show();
             p.Visible = true;
             if(accessMode==false)

@@ -85,7 +85,7 @@ namespace TransportParam_2_0
                     Form1 F = new Form1(true);
 
                     // Both start modes log the same code; only the text tells them apart.
-                    ApplicationLogRecord.SendLog(0, 0x28520000, "TransportParam запущена в обычном режиме");
+                    ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 0x28520000, "TransportParam запущена в обычном режиме");
 
                     Application.Run(F);
                 }
@@ -104,7 +104,7 @@ namespace TransportParam_2_0
                         if (r == DialogResult.Yes)
                         {
                             Form1 F = new Form1(false);
-                            ApplicationLogRecord.SendLog(0, 0x28520000, "TransportParam запущена в режиме просмотра");
+                            ApplicationLogRecord.SendLog(ApplicationLogRecord.INFO, 0x28520000, "TransportParam запущена в режиме просмотра");
                             Application.Run(F);
                         }
                         else
@@ -116,8 +116,8 @@ namespace TransportParam_2_0
                     }
                     else
                     {
-                        ApplicationLogRecord.ShowErrorMessage(1, 0xE8520001, "Недоступен реестр", "Невозможно открыть или создать раздел реестра HKLM\\SOFTWARE\\VELVERO\\Router. Проверьте наличие данного раздела и права на него");
-                        ApplicationLogRecord.SendLog(1, 0xE8520001, "Сеанс работы TransportParam аварийно завершен из-за недоступности реестра");
+                        ApplicationLogRecord.ShowErrorMessage(ApplicationLogRecord.ERROR, 0xE8520001, "Недоступен реестр", "Невозможно открыть или создать раздел реестра HKLM\\SOFTWARE\\VELVERO\\Router. Проверьте наличие данного раздела и права на него");
+                        ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xE8520001, "Сеанс работы TransportParam аварийно завершен из-за недоступности реестра");
                         Application.Exit();
                     }
                 }
@@ -125,8 +125,8 @@ namespace TransportParam_2_0
             }
             catch (Exception)
             {
-                ApplicationLogRecord.ShowErrorMessage(1, 0xE8520002, "Ошибка запуска", "Обнаружена ошибка при работе с программой. Возможно, на данном компьютере не установлено необходимое ПО");
-                ApplicationLogRecord.SendLog(1, 0xE8520002, "Сеанс работы TransportParam завершен в связи с критическими ошибками. Возможная причина - отсутствие необходимого ПО");
+                ApplicationLogRecord.ShowErrorMessage(ApplicationLogRecord.ERROR, 0xE8520002, "Ошибка запуска", "Обнаружена ошибка при работе с программой. Возможно, на данном компьютере не установлено необходимое ПО");
+                ApplicationLogRecord.SendLog(ApplicationLogRecord.ERROR, 0xE8520002, "Сеанс работы TransportParam завершен в связи с критическими ошибками. Возможная причина - отсутствие необходимого ПО");
             }
         }
 

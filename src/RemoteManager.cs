@@ -393,7 +393,7 @@ namespace TransportParam_2_0
         /// </summary>
         private int Get_Qualify_Set(string name, out IntPtr ref_newpath, ConnectionSettings connection)
         {
-            string subpath = "DD:TBROUTER(" + name + ")";
+            string subpath = TPConstants.DDTBROUTER + "(" + name + ")";
             IntPtr newsubpath = Marshal.StringToCoTaskMemAnsi(subpath);
             // Set_SubPath gives the new path in a buffer of its own.
             IntPtr newpath;
