@@ -119,14 +119,14 @@ namespace TransportParam_2_0
             {
 
                 int? nullwaitinterval = GetIntValueFromText(RWaitInterval.Text);
-                int? nullshortretarycount = GetIntValueFromText(RShortRetry.Text);
-                int? nullshortretaryinterval = GetIntValueFromText(RShortInterval.Text);
-                int? nulllongretarycount = GetIntValueFromText(RLongRetry.Text);
-                int? nulllongretaryinterval = GetIntValueFromText(RLongInterval.Text);
+                int? nullshortretrycount = GetIntValueFromText(RShortRetry.Text);
+                int? nullshortretryinterval = GetIntValueFromText(RShortInterval.Text);
+                int? nulllongretrycount = GetIntValueFromText(RLongRetry.Text);
+                int? nulllongretryinterval = GetIntValueFromText(RLongInterval.Text);
                 // Empty numeric fields become null; non-numeric text throws FormatException from
                 // Convert.ToInt32 and lands in the catch. The optimization route is saved with a
                 // ":" prefix, which ShowRouterData strips when reading.
-                PCRouter route = new PCRouter(RChannelName.Text, RConnectionName.Text, RInputQueue.Text, RMQSType.SelectedIndex, GetRouterTransportType(), ":"+ROptimization.SelectedItem.ToString(), ROutputQueue.Text, RMQManager.Text, nullwaitinterval, nullshortretarycount, nullshortretaryinterval, nulllongretarycount, nulllongretaryinterval);
+                PCRouter route = new PCRouter(RChannelName.Text, RConnectionName.Text, RInputQueue.Text, RMQSType.SelectedIndex, GetRouterTransportType(), ":"+ROptimization.SelectedItem.ToString(), ROutputQueue.Text, RMQManager.Text, nullwaitinterval, nullshortretrycount, nullshortretryinterval, nulllongretrycount, nulllongretryinterval);
                 Program.rM.WriteRouterValues(route);
                 changed = false;
                 SaveRouter.Enabled = false;
