@@ -491,8 +491,10 @@ namespace TransportParam_2_0
                         curDGV.Rows.Insert(position+1, row);
 
                     // Sorting by name moves the new row, so the insert index only has to be in
-                    // range. The loop below finds the row again by name.
+                    // range. The loop below finds the row again by name. The collection is sorted
+                    // the same way: ShowData puts a mainframe route at its row's index.
                     curDGV.Sort(curDGV.Columns[0],System.ComponentModel.ListSortDirection.Ascending);
+                    Program.PCRouteCollection.Sort(new RouteComparer());
 
                     if(mf)
                     {
@@ -599,6 +601,7 @@ namespace TransportParam_2_0
                     curDGV.Rows.Insert(position+1, row);                            //adding to list of create routes
                     
                     curDGV.Sort(curDGV.Columns[0],System.ComponentModel.ListSortDirection.Ascending);
+                    Program.PCRouteCollection.Sort(new RouteComparer());
                     foreach(DataGridViewRow item in curDGV.Rows)
                         if(item.Cells[0].Value.ToString().Equals(textBox1.Text))
                         {

@@ -185,6 +185,12 @@ public class MfRouteTests
             Assert.Contains("NEW5:5", Remote(form));
             Ui.Menu(form, "toolStripMenuItem2", Ui.SetRoute("KEYDB", "2064"));
             Assert.IsType<MFKeyDBP>(Stored("KEYDB"));
+            // the grid sorts KEYDB first; selecting rows must not put other routes in MQ1's place
+            Ui.Select(form, "NEW5");
+            Ui.Select(form, "KEYDB");
+            Ui.Menu(form, "toolStripMenuItem2", Ui.SetRoute("mq1", "16"));
+            Assert.Contains(Ui.Seen, m => m.Contains("Маршрут с таким именем уже есть!"));
+            Assert.IsType<PCMQTransParam>(Stored("MQ1"));
         }
     }
 

@@ -146,13 +146,24 @@ static class Ui
         return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 
-    /// <summary>Selects a row of the grid as a click on it does</summary>
+    /// <summary>Clicks a row of the grid: the grid drops the other selected rows at once, where
+    /// setting CurrentCell drops them one by one and shows each in turn</summary>
     public static void Select(Form1 form, string name, params Func<Form, bool>[] answers)
     {
         DataGridView grid = Program.UseMF ? form.dataGridView2 : form.dataGridView1;
         foreach (DataGridViewRow row in grid.Rows)
             if (row.Cells[0].Value.ToString().Equals(name, StringComparison.OrdinalIgnoreCase))
-                Do(() => grid.CurrentCell = row.Cells[0], answers);
+            {
+                Rectangle cell = grid.GetCellDisplayRectangle(0, row.Index, false);
+                object[] click = { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) };
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                Do(() =>
+                {
+                    typeof(DataGridView).GetMethod("OnMouseDown", flags).Invoke(grid, click);
+                    typeof(DataGridView).GetMethod("OnMouseUp", flags).Invoke(grid, click);
+                }, answers);
+                break;
+            }
     }
 
     /// <summary>Opens the grid's context menu and clicks its item</summary>
